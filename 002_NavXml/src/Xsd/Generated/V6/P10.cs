@@ -1,0 +1,233 @@
+using System.Xml.Serialization;
+
+namespace NavXml.Xsd.Generated.V6 {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.81.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.nav.gov.hu/OPGN/1.0")]
+    public partial class P10 : RekFej {
+
+        private string nSZField;
+
+        private string iIDField;
+
+        private Tetel[] iTLField;
+
+        private valuta_gyujto_tip dRCField;
+
+        private string rNDField;
+
+        private string tRAField;
+
+        private string rCVField;
+
+        private string pNUField;
+
+        private szemely_tip vEDField;
+
+        private string sUMField;
+
+        private string nYLField;
+
+        private string nAVField;
+
+        private string[] zQQField;
+        
+        private string cPYField;
+        
+        private string cNCField;
+        
+        private string cTSField;
+        
+        private string hSHField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string NSZ {
+            get {
+                return this.nSZField;
+            }
+            set {
+                this.nSZField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string IID {
+            get {
+                return this.iIDField;
+            }
+            set {
+                this.iIDField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("ITL", Order=2)]
+        public Tetel[] ITL {
+            get {
+                return this.iTLField;
+            }
+            set {
+                this.iTLField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public valuta_gyujto_tip DRC {
+            get {
+                return this.dRCField;
+            }
+            set {
+                this.dRCField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string RND {
+            get {
+                return this.rNDField;
+            }
+            set {
+                this.rNDField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public string TRA {
+            get {
+                return this.tRAField;
+            }
+            set {
+                this.tRAField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public string RCV {
+            get {
+                return this.rCVField;
+            }
+            set {
+                this.rCVField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public string PNU {
+            get {
+                return this.pNUField;
+            }
+            set {
+                this.pNUField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public szemely_tip VED {
+            get {
+                return this.vEDField;
+            }
+            set {
+                this.vEDField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        public string SUM {
+            get {
+                return this.sUMField;
+            }
+            set {
+                this.sUMField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        public string NYL {
+            get {
+                return this.nYLField;
+            }
+            set {
+                this.nYLField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=11)]
+        public string NAV {
+            get {
+                return this.nAVField;
+            }
+            set {
+                this.nAVField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("ZQQ", Order=12)]
+        public string[] ZQQ {
+            get {
+                return this.zQQField;
+            }
+            set {
+                this.zQQField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="integer", Order=13)]
+        public string CPY {
+            get {
+                return this.cPYField;
+            }
+            set {
+                this.cPYField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=14)]
+        public string CNC {
+            get {
+                return this.cNCField;
+            }
+            set {
+                this.cNCField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=15)]
+        public string CTS {
+            get {
+                return this.cTSField;
+            }
+            set {
+                this.cTSField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=16)]
+        public string HSH {
+            get {
+                return this.hSHField;
+            }
+            set {
+                this.hSHField = value;
+            }
+        }
+    }
+}

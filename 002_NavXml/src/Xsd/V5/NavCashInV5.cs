@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+using NavXml.Interface;
+using NavXml.Xsd.Generated.V5;
+
+namespace NavXml.Xsd.V5
+{
+    /// <summary>
+    /// Befizetés
+    /// </summary>
+    public class NavCashInV5 : NavFinancialV5, INavCashIn
+    {
+        public NavCashInV5(object row, ItemsChoiceType6 elementType, NavXmlFile xmlFile)
+            : base(row, elementType, xmlFile)
+        {
+            // The cast throws InvalidCastException unless row is a P13.
+            var p13 = (P13)row;
+            Parse(p13);
+        }
+
+        /// <summary>
+        /// Befizetés jellemzője
+        /// </summary>
+        public string Rsn { get; set; }
+
+        private void Parse(P13 p13)
+        {
+            Type = NavXmlRecordType.CashIn;
+            IsCancelled = p13.CNC == "1";
+            Rsn = p13.RSN;
+            FillNonTaxReceiptNumber(p13);
+            NavTransaction tmpTransaction;
+            // With PIC the amount may be in another currency and CashPayment stays unset. Without
+            // it, PIA is taken as a HUF cash amount and also counted as cash payment.
+            if (p13.PIC != null)
+            {
+                tmpTransaction = GetTransractionFrom(p13.PIC, TransactionType.CashIn);
+                SumValue = tmpTransaction.DefaultCurrencyValue;
+                if (tmpTransaction.OtherCurrencyValue != null)
+                    CurrencyPayment = tmpTransaction.OtherCurrencyValue.Value;
+            }
+            else
+            {
+                tmpTransaction = new NavTransaction(TransactionType.CashIn, Currencies.HUF, p13.PIA.ToDecimal());
+                SumValue = tmpTransaction.DefaultCurrencyValue;
+                CashPayment = tmpTransaction.DefaultCurrencyValue;
+            }
+            // A cash-in record always carries exactly one transaction.
+            Transactions = new List<NavTransaction>(1) { tmpTransaction };
+        }
+    }
+}

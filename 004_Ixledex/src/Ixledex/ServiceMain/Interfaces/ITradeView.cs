@@ -1,0 +1,14 @@
+using System.Windows;
+using Ixledex.ServiceMain.Common.Interfaces;
+using Ixledex.ServiceMain.Entities.Vouchers.Base;
+
+namespace Ixledex.ServiceMain.Interfaces
+{
+    /// <summary>
+    /// View that can print its grid.
+    /// </summary>
+    public interface ITradeView : IView
+    {
+        void PrintGrid();
+    }
+}
