@@ -30,8 +30,9 @@ namespace NavXml.Xsd.V5
 
             var date = NavXmlRecordExtensions.DecodeDate((string)xmlRow.GetType().GetField(dateName).GetValue(xmlRow));
 
-            // Test rows are recognised only by a choice name ending in "T".
-            IsTestMode    = elementType.ToString().EndsWith("T");
+            // Test rows are recognised by a choice name ending in "T"; EVT ends in T too but is
+            // not a test record.
+            IsTestMode    = elementType.ToString().EndsWith("T") && elementType != ItemsChoiceType6.EVT;
             CreationDate  = date;
 
             // A LON record sets its own APN in its constructor, so the file's previous APN is not

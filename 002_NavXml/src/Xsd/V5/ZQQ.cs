@@ -333,10 +333,9 @@ namespace NavXml.Xsd.V5
         /// </summary>
         private DateTime DecodeDate(string dateString)
         {
-            // CET is replaced before CEST, so "CEST" becomes "+1ST" rather than "+2" and will not
-            // parse as written.
-            return DateTime.Parse(dateString.Replace("CET", "+1")
-                .Replace("CEST", "+2")
+            // CEST is replaced before CET, so that "CEST" becomes "+2" rather than "+1ST".
+            return DateTime.Parse(dateString.Replace("CEST", "+2")
+                .Replace("CET", "+1")
                 .Replace(" MEZ", ""));
         }
 

@@ -15,8 +15,8 @@ namespace NavXml.Xsd.V6
         private void FillZqq(object row)
         {
             // ZQQ is read by reflection because the row types differ; rows without a public ZQQ
-            // string array field leave Zqq null.
-            if (row.GetType().GetField("ZQQ")?.GetValue(row) is string[] array)
+            // string array property leave Zqq null.
+            if (row.GetType().GetProperty("ZQQ")?.GetValue(row) is string[] array)
             {
                 if (array.Length > 0)
                 {

@@ -60,7 +60,7 @@ namespace NavXml.Xsd.V6
                 // Non-string properties are left untouched even if a matching field exists.
                 if (pi.PropertyType == typeof(string))
                 {
-                    var field = inf.GetType().GetField(pi.Name.ToUpper());
+                    var field = inf.GetType().GetProperty(pi.Name.ToUpper());
                     // Properties with no matching field keep their current value, usually null.
                     if (field != null)
                         pi.SetValue(this, field.GetValue(inf), null);

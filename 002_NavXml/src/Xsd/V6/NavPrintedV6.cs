@@ -21,20 +21,20 @@ namespace NavXml.Xsd.V6
             if (int.TryParse(r.BSR, out tmp))
                 Bsr = tmp;
 
-            // GetField returns null when the generated type has no NAV field, and the GetValue
+            // GetProperty returns null when the generated type has no NAV property, and the GetValue
             // call then throws; every row passed here must declare NAV and CNC.
-            var nav = row.GetType().GetField("NAV").GetValue(row);
+            var nav = row.GetType().GetProperty("NAV").GetValue(row);
             if (nav != null)
                 NavCrc = nav.ToString();
 
             var tmp1 = 0;
             // The same NAV value is read again; Cpy gets it only when it is numeric, NavCrc keeps
             // the raw text.
-            var val = row.GetType().GetField("NAV").GetValue(row);
+            var val = row.GetType().GetProperty("NAV").GetValue(row);
             if ((val != null) && (int.TryParse(val.ToString(), out tmp1)))
                 Cpy = tmp1;
 
-            var cnc = row.GetType().GetField("CNC").GetValue(row);
+            var cnc = row.GetType().GetProperty("CNC").GetValue(row);
             // Any CNC value other than "0" cancels, so this check is broader than the "1" test in
             // the normal record.
             if ((cnc != null) && (cnc.ToString() != "0"))

@@ -22,11 +22,11 @@ namespace NavXml.Xsd.V6
             string fieldName = "DTS";
             if (elementType == ItemsChoiceType7.TUD)
                 fieldName = "OLD";
-            // Reflection requires the row to expose the named field; a null value reaches
+            // Reflection requires the row to expose the named property; a null value reaches
             // DecodeDate unchanged.
-            var dts = ((string) xmlRow.GetType().GetField(fieldName).GetValue(xmlRow)).DecodeDate();
+            var dts = ((string) xmlRow.GetType().GetProperty(fieldName).GetValue(xmlRow)).DecodeDate();
 
-            Hsh = (string) xmlRow.GetType().GetField("HSH").GetValue(xmlRow);
+            Hsh = (string) xmlRow.GetType().GetProperty("HSH").GetValue(xmlRow);
             // Test variants are element names ending in T; EVT ends in T too but is not a test
             // record, hence the exclusion.
             IsTestMode = elementType.ToString().EndsWith("T") && elementType != ItemsChoiceType7.EVT;
@@ -42,7 +42,7 @@ namespace NavXml.Xsd.V6
         protected void FillRsr(object xmlRow)
         {
             // Convert.ToInt32 of a null string gives 0; a non-numeric RSR throws FormatException.
-            Rsr = Convert.ToInt32((string) xmlRow.GetType().GetField("RSR").GetValue(xmlRow));            
+            Rsr = Convert.ToInt32((string) xmlRow.GetType().GetProperty("RSR").GetValue(xmlRow));            
         }
 
         /// <summary>

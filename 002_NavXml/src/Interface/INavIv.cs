@@ -1,0 +1,6 @@
+namespace NavXml.Interface
+{
+    public interface INavIv : INavFinancial, INavPrinted, INavXmlRecord
+    {
+    }
+}

@@ -1,0 +1,123 @@
+using System;
+using System.Linq;
+using NavXml.Interface;
+using NavXml.Xsd;
+using NavXml.Xsd.V5;
+using NavXml.Xsd.V6;
+using Xunit;
+
+namespace Tests.NavXml
+{
+    public class NavXmlFileTests
+    {
+        private static NavXmlFile Read(string name) => new NavXmlFile(System.IO.Path.Combine(AppContext.BaseDirectory, "Data", name));
+
+        [Fact]
+        public void V5FileGivesOneTypedRecordPerRowInFileOrder()
+        {
+            var file = Read("journal_v5.xml");
+
+            Assert.Equal(new[] { typeof(NavLonV5), typeof(NavInfV5), typeof(NavDayOpenV5), typeof(NavNormalV5), typeof(NavStornoV5), typeof(NavReturnedV5),
+                typeof(NavCashInV5), typeof(NavEvtV5), typeof(NavNormalV5), typeof(NavDayCloseV5), typeof(NavTudV5) }, file.Records.Select(r => r.GetType()));
+            Assert.Equal("A12345678", file.Apn);
+            Assert.Equal("FW-5.2", file.Dfw);
+            Assert.All(file.Records.Skip(1), r => Assert.Equal("A12345678", r.Apn));
+
+            var open = (NavDayOpenV5)file.Records[2];
+            Assert.Equal(12500m, open.CashPayment);
+            Assert.Equal("NN-0001", open.Id);
+            Assert.Equal(NavXmlRecordType.DayOpen, open.Type);
+
+            var receipt = (NavNormalV5)file.Records[3];
+            Assert.Equal("NY-0001", receipt.Id);
+            Assert.Equal(1000m, receipt.SumValue);
+            Assert.Equal((400m, 200m, 0m, 1m), (receipt.CashPayment, receipt.CardPayment, receipt.VoucherPayment, receipt.CurrencyPayment));
+            Assert.Equal(new[] { TransactionType.CashPaymentFromCustomer, TransactionType.CreditCardPayment, TransactionType.CashPaymentFromCustomer,
+                TransactionType.CashInput, TransactionType.CashChange, TransactionType.Rounding }, receipt.Transactions.Select(t => t.Type));
+            Assert.Equal(new[] { "Kenyér|2|db|350|A|700", "Tej|1|l|300|B|300" }, receipt.Items.Select(i => i.ToString()));
+            Assert.Equal(new DateTime(2026, 11, 2, 9, 15, 30), receipt.FinalizedDate);
+
+            var storno = (NavStornoV5)file.Records[4];
+            Assert.Equal((500m, "NY-0001"), (storno.SumValue, storno.OriginalBillId));
+            var returned = (NavReturnedV5)file.Records[5];
+            Assert.Equal((NavXmlRecordType.Returned, "NY-0001", 300m), (returned.Type, returned.OriginalBillId, returned.SumValue));
+            Assert.Equal("0042", ((INavDayClose)file.Records[9]).Zsz);
+        }
+
+        [Fact]
+        public void V6FileGivesOneTypedRecordPerRowInFileOrder()
+        {
+            var file = Read("journal_v6.xml");
+
+            Assert.Equal(new[] { typeof(NavLonV6), typeof(NavInfV6), typeof(NavDayOpenV6), typeof(NavNormalV6), typeof(NavStornoV6), typeof(NavReturnedV6),
+                typeof(NavEvtV6), typeof(NavNormalV6), typeof(NavDayCloseV6), typeof(NavTudV6) }, file.Records.Select(r => r.GetType()));
+            Assert.Equal(("B87654321", "FW-6.1"), (file.Apn, file.Dfw));
+            Assert.Equal("Bolt Kft", ((NavInfV6)file.Records[1]).Nam);
+
+            var open = (NavDayOpenV6)file.Records[2];
+            Assert.Equal((17, 20000m, "B87654321", 1), (open.Dno, open.Drc.Fe1, open.Apn, open.Bsr));
+
+            var receipt = (NavNormalV6)file.Records[3];
+            Assert.Equal(("NY-0101", 1000m, "n4", "h04", 4), (receipt.Id, receipt.SumValue, receipt.NavCrc, receipt.Hsh, receipt.Rsr));
+            Assert.Equal((500m, 100m), (receipt.Drc.Fe1, receipt.Drc.Fe2));
+            var euro = Assert.Single(receipt.Drc.ForeignCurrencies);
+            Assert.Equal(("EUR", 1m, 400m), (euro.Cty, euro.Cam, euro.Cft));
+            Assert.False(receipt.IsCancelled);
+
+            var storno = (NavStornoV6)file.Records[4];
+            Assert.Equal(("SZ-0101", "NY-0101", -700m), (storno.Id, storno.Sbn, storno.Sum));
+            var returned = (NavReturnedV6)file.Records[5];
+            Assert.Equal((NavXmlRecordType.Returned, "NY-0101", -300m), (returned.Type, returned.Vdb, returned.Sum));
+            var close = (NavDayCloseV6)file.Records[8];
+            Assert.Equal(("0043", 20500m, 700m), (close.Zsz, close.Nsg, close.Nst));
+        }
+
+        [Fact]
+        public void TestModeFollowsTheElementNameButNotForEvt()
+        {
+            foreach (var file in new[] { Read("journal_v5.xml"), Read("journal_v6.xml") })
+            {
+                Assert.Equal(new[] { "NY-T001", "NY-T101" }.Intersect(file.Records.Select(r => r.Id)), file.Records.Where(r => r.IsTestMode).Select(r => r.Id));
+                Assert.False(file.Records.OfType<INavEvt>().Single().IsTestMode);
+            }
+        }
+
+        [Fact]
+        public void EvcCodesParseWithoutCaseAndUnknownOnesBecomeLcl()
+        {
+            Assert.Equal(EvcTypes.Lcl, Read("journal_v5.xml").Records.OfType<INavEvt>().Single().Evc);
+            Assert.Equal(EvcTypes.Prn, Read("journal_v6.xml").Records.OfType<INavEvt>().Single().Evc);
+        }
+
+        [Fact]
+        public void TudCreationDateIsTakenFromOld()
+        {
+            foreach (var file in new[] { Read("journal_v5.xml"), Read("journal_v6.xml") })
+            {
+                var tud = file.Records.OfType<INavTud>().Single();
+                Assert.Equal(tud.Old, tud.CreationDate);
+                Assert.NotEqual(tud.New, tud.CreationDate);
+            }
+        }
+
+        [Fact]
+        public void ZqqNonTaxReceiptNumberReplacesTheId()
+        {
+            var cashIn = Read("journal_v5.xml").Records.OfType<NavCashInV5>().Single();
+
+            Assert.Equal("NNY-77", cashIn.Id);
+            Assert.Equal(5000m, cashIn.SumValue);
+        }
+
+        [Fact]
+        public void ItemsStartAtEachNaAndCollectTheFieldsAfterIt()
+        {
+            var items = ((NavNormalV6)Read("journal_v6.xml").Records[3]).Itl;
+
+            Assert.Equal(2, items.Count);
+            Assert.Equal(("Kenyér", 350m, 2m, "db", 700m, "A", NavTetelJelleg.Termek), (items[0].Na, items[0].Un, items[0].Qy, items[0].Iu, items[0].Su, items[0].Vc, items[0].Ty));
+            Assert.Equal(new[] { "friss" }, items[0].Rm);
+            Assert.Equal(("Szerviz", NavTetelJelleg.Szolgaltatas, null), (items[1].Na, items[1].Ty, items[1].Rm));
+        }
+    }
+}
