@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using LibUsbDotNet;
 using LibUsbDotNet.DeviceNotify;
-using Ixledex.CashRegisterComm.Helpers;
-using Ixledex.CashRegisterComm.Interfaces;
-using CashRegisterFramework.Helpers;
 
 namespace Ixledex.CashRegisterComm.Listeners
 {
@@ -57,7 +54,7 @@ namespace Ixledex.CashRegisterComm.Listeners
                             string serialString = udev.Info.SerialString;
                             result.Add(new ConnectedCashRegister()
                             {
-                                CommType = CommType.USB,
+                                CommType = CommType.Usb,
                                 CashRegisterId = serialString
                             });
                         }
@@ -91,7 +88,7 @@ namespace Ixledex.CashRegisterComm.Listeners
                             EventType = ConnectionEventType.DeviceArrival,
                             CashRegister = new ConnectedCashRegister()
                             { 
-                                CommType = CommType.USB,
+                                CommType = CommType.Usb,
                                 CashRegisterId = e.Device.SerialNumber
                             }
                         });
@@ -103,7 +100,7 @@ namespace Ixledex.CashRegisterComm.Listeners
                             EventType = ConnectionEventType.DeviceRemove,
                             CashRegister = new ConnectedCashRegister()
                             { 
-                                CommType = CommType.USB,
+                                CommType = CommType.Usb,
                                 CashRegisterId = e.Device.SerialNumber
                             }
                         });
