@@ -1,6 +1,9 @@
 using System;
-using Microsoft.Practices.ServiceLocation;
-using Microsoft.Practices.Unity;
+using CommonServiceLocator;
+using Unity;
+using Unity.Injection;
+using Unity.Lifetime;
+using Unity.ServiceLocation;
 
 namespace Ixledex.ServiceMain.Common.Common
 {
@@ -57,13 +60,13 @@ namespace Ixledex.ServiceMain.Common.Common
         public static void RegisterType<TService, TImplementation>(string name, LifetimeManager lifetimeManager, params InjectionMember[] injectionMembers)
             where TImplementation : class, TService
         {
-            ContainerInstance.RegisterType<TService, TImplementation>(name, lifetimeManager, injectionMembers);
+            ContainerInstance.RegisterType<TService, TImplementation>(name, (ITypeLifetimeManager)lifetimeManager, injectionMembers);
         }
 
         public static void RegisterType<TService, TImplementation>(LifetimeManager lifetimeManager, params InjectionMember[] injectionMembers)
             where TImplementation : class, TService
         {
-            ContainerInstance.RegisterType<TService, TImplementation>(lifetimeManager, injectionMembers);
+            ContainerInstance.RegisterType<TService, TImplementation>((ITypeLifetimeManager)lifetimeManager, injectionMembers);
         }
 
         public static void RegisterType<TService, TImplementation>(string name, params InjectionMember[] injectionMembers)
@@ -79,7 +82,7 @@ namespace Ixledex.ServiceMain.Common.Common
         public static void RegisterType<TImplementation, TService>(LifetimeManager lifetimeManager)
             where TImplementation : class, TService
         {
-            ContainerInstance.RegisterType<TService, TImplementation>(lifetimeManager);
+            ContainerInstance.RegisterType<TService, TImplementation>((ITypeLifetimeManager)lifetimeManager);
         }
 
         public static void RegisterType<TImplementation, TService>(LifetimeManager lifetimeManager, Func<IUnityContainer, Object> creatorFunc)
@@ -87,12 +90,12 @@ namespace Ixledex.ServiceMain.Common.Common
         {
             // The factory builds the instance in place of the container's constructor selection;
             // its result must be assignable to TService.
-            ContainerInstance.RegisterType<TService, TImplementation>(lifetimeManager, new InjectionFactory(creatorFunc));
+            ContainerInstance.RegisterType<TService, TImplementation>((ITypeLifetimeManager)lifetimeManager, new InjectionFactory(creatorFunc));
         }
 
         public static void RegisterType(Type serviceType, Type implementationType, LifetimeManager lifetimeManager)
         {
-            ContainerInstance.RegisterType(serviceType, implementationType, lifetimeManager);
+            ContainerInstance.RegisterType(serviceType, implementationType, (ITypeLifetimeManager)lifetimeManager);
         }
 
         public static void RegisterType(Type serviceType, Type implementationType)
@@ -107,7 +110,7 @@ namespace Ixledex.ServiceMain.Common.Common
 
         public static void RegisterInstance<TI>(TI instance, LifetimeManager lifetimeManager)
         {
-            ContainerInstance.RegisterInstance(instance, lifetimeManager);
+            ContainerInstance.RegisterInstance(instance, (IInstanceLifetimeManager)lifetimeManager);
         }
 
         public static object GetInstance(Type type)

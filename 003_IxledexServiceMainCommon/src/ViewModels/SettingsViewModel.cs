@@ -3,7 +3,7 @@ using System.Linq;
 using Ixledex.ServiceMain.Common.Common;
 using Ixledex.ServiceMain.Common.Interfaces;
 using Microsoft.Practices.Prism.Commands;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Ixledex.ServiceMain.Common.ViewModels
 {

@@ -1,0 +1,6 @@
+namespace Ixledex.ServiceMain.Common.Interfaces
+{
+    public interface ISettingsViewModel : IViewModel
+    {
+    }
+}
