@@ -65,23 +65,13 @@ namespace DevExpress.Xpf.Bars
         public static readonly DependencyProperty EditValueProperty = DependencyProperty.Register(
             "EditValue", typeof(object), typeof(BarEditItem), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
 
-        private BaseEditSettings editSettings;
-
         public object EditValue
         {
             get => GetValue(EditValueProperty);
             set => SetValue(EditValueProperty, value);
         }
 
-        public BaseEditSettings EditSettings
-        {
-            get => editSettings;
-            set
-            {
-                editSettings = value;
-                Content = null;
-            }
-        }
+        public BaseEditSettings EditSettings { get; set; }
 
         protected override void OnInitialized(EventArgs e)
         {

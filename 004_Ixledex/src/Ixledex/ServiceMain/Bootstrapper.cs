@@ -3,7 +3,8 @@ namespace Ixledex.ServiceMain
     using global::ServiceMain.Views;
     using Microsoft.Practices.Prism.Modularity;
     using Microsoft.Practices.Prism.UnityExtensions;
-    using Microsoft.Practices.Unity;
+    using Unity;
+    using Unity.Lifetime;
     using System.Windows;
     using Ixledex.ServiceMain.Common.Interfaces;
     using Ixledex.ServiceMain.Common.Views;

@@ -1,6 +1,7 @@
 using System.ComponentModel.DataAnnotations;
 using DevExpress.XtraEditors.DXErrorProvider;
 using Ixledex.ServiceMain.Common;
+using Ixledex.ServiceMain.Common.Common;
 using Ixledex.ServiceMain.Validation;
 
 namespace Ixledex.ServiceMain.Entities {

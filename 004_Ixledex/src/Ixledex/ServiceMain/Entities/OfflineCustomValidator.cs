@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using Ixledex.ServiceMain.Common;
+using Ixledex.ServiceMain.Interfaces;
 
 namespace Ixledex.ServiceMain.Entities {
     public class OfflineCustomValidator {

@@ -1,6 +1,5 @@
 using System.Windows;
 using Ixledex.ServiceMain.Common.Interfaces;
-using Ixledex.ServiceMain.Entities.Vouchers.Base;
 
 namespace Ixledex.ServiceMain.Interfaces
 {

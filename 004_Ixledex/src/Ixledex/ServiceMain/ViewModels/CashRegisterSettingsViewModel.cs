@@ -6,9 +6,10 @@ namespace Ixledex.ServiceMain.ViewModels
     using Ixledex.ServiceMain.Common.ViewModels;
 
     /// <summary>
-    /// Builds the settings menu: the communication channel node with the USB settings as its child.
+    /// Builds the settings menu: the communication channel node with the USB, serial port and TCP
+    /// settings as its children.
     /// </summary>
-    public class CashRegisterSettingsViewModel : SettingsViewModel
+    public class CashRegisterSettingsViewModel : Common.ViewModels.SettingsViewModel
     {
         protected override IList<IMenuItem> GetItemSource()
         {
@@ -19,7 +20,9 @@ namespace Ixledex.ServiceMain.ViewModels
                            Name = "Pénztárgép kommunikáció",
                            Children = new ObservableCollection<IMenuItem>
                                           {
-                                              new MenuItem<Usb> { Name = "USB" }
+                                              new MenuItem<Usb> { Name = "USB" },
+                                              new MenuItem<SerialPort> { Name = "Soros port" },
+                                              new MenuItem<Tcp> { Name = "TCP" }
                                           }
                        }
                 };

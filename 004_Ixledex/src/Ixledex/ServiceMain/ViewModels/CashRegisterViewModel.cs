@@ -9,6 +9,7 @@ namespace Ixledex.ServiceMain.ViewModels
     using Ixledex.ServiceMain.Common.Common;
     using Ixledex.ServiceMain.Common.ViewModels;
     using Ixledex.ServiceMain.Interfaces;
+    using MessageBoxHandler = Ixledex.ServiceMain.MessageBoxHandler;
     
 
     /// <summary>

@@ -7,13 +7,14 @@ using DevExpress.Xpf.Grid;
 using Microsoft.Practices.Prism.Commands;
 using Ixledex.CashRegister.Messages;
 using Ixledex.CashRegister.Offline;
-using Ixledex.CashRegister.Offline.Entities;
 using Ixledex.ServiceMain.Common.Common;
 using Ixledex.ServiceMain.Entities;
 using Ixledex.ServiceMain.Interfaces;
 
 namespace Ixledex.ServiceMain.ViewModels
 {
+    using Common = Ixledex.ServiceMain.Common.Common;
+
     public class CollectorViewModel : EntityViewModel<Entities.Collector>, ICollectorViewModel
     {
         private IList<Vat> vats;

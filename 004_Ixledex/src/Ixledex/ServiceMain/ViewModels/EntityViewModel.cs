@@ -5,7 +5,6 @@ using DevExpress.Xpf.Grid;
 using Microsoft.Practices.Prism.Commands;
 using Ixledex.CashRegister.Interfaces;
 using Ixledex.CashRegister.Offline;
-using Ixledex.CashRegister.Offline.Entities;
 using Ixledex.ServiceMain.Common.ViewModels;
 using Ixledex.ServiceMain.Interfaces;
 using Ixledex.CashRegister.Messages;

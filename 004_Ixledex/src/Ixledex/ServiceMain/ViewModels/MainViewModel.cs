@@ -14,6 +14,8 @@ using Ixledex.ServiceMain.Interfaces;
 
 namespace Ixledex.ServiceMain.ViewModels
 {
+    using Common = Ixledex.ServiceMain.Common.Common;
+
     public class MainViewModel : ViewModelBase, IMainViewModel
     {
         private IViewModel currentViewModel;
@@ -63,7 +65,7 @@ namespace Ixledex.ServiceMain.ViewModels
             UserViewModel = CreateViewModel<IUserView, IUserViewModel>();
             CashRegisterViewModel = CreateViewModel<ICashRegisterView, ICashRegisterViewModel>();
             VoucherViewModel = CreateViewModel<IVoucherView, IVoucherViewModel>();
-            CashRegisterSettingsViewModel = CreateViewModel<ISettingsView, ISettingsViewModel>();            
+            CashRegisterSettingsViewModel = CreateViewModel<Ixledex.ServiceMain.Common.Interfaces.ISettingsView, Ixledex.ServiceMain.Common.Interfaces.ISettingsViewModel>();            
             AccountingViewModel = CreateViewModel<IAccountingView, IAccountingViewModel>();
             ReportViewModel = CreateViewModel<IReportView, IReportViewModel>();
             UploadFolder = new DelegateCommand(UploadFolderExecute);
@@ -113,7 +115,7 @@ namespace Ixledex.ServiceMain.ViewModels
 
         public IReportViewModel ReportViewModel { get; private set; }
 
-        public ISettingsViewModel CashRegisterSettingsViewModel { get; private set; }
+        public Ixledex.ServiceMain.Common.Interfaces.ISettingsViewModel CashRegisterSettingsViewModel { get; private set; }
         
         public DelegateCommand UploadFolder
         {

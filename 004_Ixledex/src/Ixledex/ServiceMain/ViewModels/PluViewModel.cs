@@ -1,7 +1,6 @@
 using DevExpress.Xpf.Editors.Settings;
 using DevExpress.Xpf.Grid;
 using Microsoft.Practices.Prism.Commands;
-using Ixledex.CashRegister.Common;
 using Ixledex.CashRegister.Messages;
 using Ixledex.ServiceMain.Entities;
 using Ixledex.ServiceMain.Interfaces;
@@ -12,6 +11,7 @@ using Ixledex.ServiceMain.Common;
 using Ixledex.CashRegister.Offline;
 using System;
 using Plu = Ixledex.ServiceMain.Entities.Plu;
+using Collector = Ixledex.CashRegister.Messages.Collector;
 
 namespace Ixledex.ServiceMain.ViewModels
 {

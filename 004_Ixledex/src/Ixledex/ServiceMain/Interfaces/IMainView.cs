@@ -1,0 +1,11 @@
+using Ixledex.ServiceMain.Common.Interfaces;
+
+namespace Ixledex.ServiceMain.Interfaces
+{
+    /// <summary>
+    /// The shell window.
+    /// </summary>
+    public interface IMainView : IView
+    {
+    }
+}
