@@ -2,7 +2,7 @@
 // side of the offline protocol (Ixledex.CashRegister.Offline) over TCP on 127.0.0.1 or over a
 // serial device path. What it holds is kept in an XML state file: a new state file starts as a copy
 // of start.xml beside this program; an upload replaces what it holds and is saved, a download
-// returns what it holds. With --refuse it refuses every session, as a register without a licence
+// returns what it holds. Its NAV journal files (one a day) ship in Journal/ beside it. With --refuse it refuses every session, as a register without a licence
 // for this program does.
 //
 //   dotnet run --project stubs/CashRegister -- --port 5000 [--state state.xml] [--refuse]
@@ -117,6 +117,13 @@ namespace CashRegister
                 case "getRECEIPTS":
                     var date = (DateTime)request.Attribute("date");
                     return ToXml(state.Receipts.Where(r => r.Date.Date == date.Date).ToList());
+                case "getJOURNALS":
+                    var from = (DateTime)request.Attribute("from");
+                    var to = (DateTime)request.Attribute("to");
+                    return new XElement("journals", Directory.GetFiles(JournalFolder, "*.xml").Select(Path.GetFileName).OrderBy(f => f, StringComparer.Ordinal)
+                        .Where(f => JournalDate(f) >= from.Date && JournalDate(f) <= to.Date).Select(f => new XElement("file", new XAttribute("name", f))));
+                case "getJOURNAL":
+                    return new XElement("journal", File.ReadAllText(Path.Combine(JournalFolder, Path.GetFileName((string)request.Attribute("name")))));
                 case "setPLUS":
                     var plus = FromXml<Plu>(request);
                     state.Plus = (bool)request.Attribute("deleteAll") ? plus : state.Plus.Where(p => plus.All(u => u.Code != p.Code)).Concat(plus).ToList();
@@ -137,6 +144,14 @@ namespace CashRegister
                     return Error(OfflineExceptionType.InvalidMessageException);
             }
         }
+
+        private static string JournalFolder => Path.Combine(AppContext.BaseDirectory, "Journal");
+
+        /// <summary>
+        /// A journal file is named by the register's APN and its day: A12345678_20261102.xml.
+        /// </summary>
+        private static DateTime JournalDate(string fileName) =>
+            DateTime.ParseExact(Path.GetFileNameWithoutExtension(fileName).Split('_').Last(), "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
 
         private static XElement Error(OfflineExceptionType type) => new XElement("error", new XAttribute("type", type));
 

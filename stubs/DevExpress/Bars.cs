@@ -76,6 +76,7 @@ namespace DevExpress.Xpf.Bars
         protected override void OnInitialized(EventArgs e)
         {
             base.OnInitialized(e);
+            var caption = Content;
             var binding = new Binding("EditValue") { Source = this, Mode = BindingMode.TwoWay };
             switch (EditSettings)
             {
@@ -83,24 +84,29 @@ namespace DevExpress.Xpf.Bars
                     var comboBox = new ComboBox { DisplayMemberPath = combo.DisplayMember, SelectedValuePath = combo.ValueMember, MinWidth = 80 };
                     BindingOperations.SetBinding(comboBox, ItemsControl.ItemsSourceProperty, new Binding("ItemsSource") { Source = combo });
                     comboBox.SetBinding(Selector.SelectedValueProperty, binding);
-                    Content = comboBox;
+                    Content = Captioned(caption, comboBox);
                     break;
                 case CheckEditSettings _:
                     var checkBox = new CheckBox();
                     checkBox.SetBinding(ToggleButton.IsCheckedProperty, binding);
-                    Content = checkBox;
+                    Content = Captioned(caption, checkBox);
                     break;
                 case DateEditSettings _:
                     var datePicker = new DatePicker();
                     datePicker.SetBinding(DatePicker.SelectedDateProperty, binding);
-                    Content = datePicker;
+                    Content = Captioned(caption, datePicker);
                     break;
                 default:
                     var textBox = new TextBox { MinWidth = 120 };
                     textBox.SetBinding(TextBox.TextProperty, binding);
-                    Content = textBox;
+                    Content = Captioned(caption, textBox);
                     break;
             }
+        }
+
+        private static object Captioned(object caption, UIElement editor)
+        {
+            return caption == null ? (object)editor : new StackPanel { Orientation = Orientation.Horizontal, Children = { new TextBlock { Text = caption.ToString(), Margin = new Thickness(0, 0, 4, 0) }, editor } };
         }
     }
 

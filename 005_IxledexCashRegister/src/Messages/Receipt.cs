@@ -43,6 +43,15 @@ namespace Ixledex.CashRegister.Messages
         TaxiFee,
     }
 
+    /// <summary>
+    /// One NAV journal file of the register.
+    /// </summary>
+    public class JournalFile : CashRegisterMessage
+    {
+        public string Name { get; set; }
+        public string Content { get; set; }
+    }
+
     public class ShiftEvent : CashRegisterMessage
     {
     }

@@ -27,6 +27,12 @@ namespace Ixledex.CashRegister.Offline
         IList<FooterSimpleText> GetFooter();
         void SetFooter(IList<FooterSimpleText> footer);
         IList<Receipt> GetReceipts(DateTime date);
+
+        /// <summary>
+        /// The register's NAV journal files of the days from and to, inclusive; the callback's
+        /// DownloadLogProgress is called after each file.
+        /// </summary>
+        IList<JournalFile> GetJournals(DateTime from, DateTime to);
     }
 
     /// <summary>

@@ -56,6 +56,20 @@ namespace Ixledex.CashRegister.Offline
         public void SetFooter(IList<FooterSimpleText> footer) => SetList("setFOOTERS", footer);
         public IList<Receipt> GetReceipts(DateTime date) => GetList<Receipt>("getRECEIPTS", new XAttribute("date", date.Date));
 
+        public IList<JournalFile> GetJournals(DateTime from, DateTime to)
+        {
+            var names = Exchange(new XElement("getJOURNALS", new XAttribute("from", from.Date), new XAttribute("to", to.Date)))
+                .Elements("file").Select(f => (string)f.Attribute("name")).ToList();
+            var files = new List<JournalFile>();
+            foreach (var name in names)
+            {
+                files.Add(new JournalFile { Name = name, Content = Exchange(new XElement("getJOURNAL", new XAttribute("name", name))).Value });
+                callBack?.DownloadLogProgress(names.Count, files.Count);
+            }
+
+            return files;
+        }
+
         private IList<T> GetList<T>(string request, params XAttribute[] attributes)
         {
             var reply = Exchange(new XElement(request, attributes));

@@ -63,6 +63,11 @@ namespace Ixledex.ServiceMain
         public IOfflineProxy OfflineProxy { get; private set; }
 
         /// <summary>
+        /// The callback that every proxy gets, so screens can follow its events.
+        /// </summary>
+        public OfflineProxyCallback Callback { get; } = new OfflineProxyCallback();
+
+        /// <summary>
         /// Builds the transport chosen in the saved settings; an unknown CommType throws
         /// ArgumentOutOfRangeException.
         /// </summary>
@@ -107,7 +112,7 @@ namespace Ixledex.ServiceMain
                     IComm commIf = this.GetCommunicationIf();
 
                     // First attempt passes no certificate.
-                    OfflineProxy = OfflineProxyHandler.Instance.Setup(commIf, new OfflineProxyCallback(), null, new Logger());
+                    OfflineProxy = OfflineProxyHandler.Instance.Setup(commIf, Callback, null, new Logger());
 
                     // The timeout is set to 0 on the proxy after every successful setup.
                     OfflineProxy.TimeOut = 0;
@@ -125,7 +130,7 @@ namespace Ixledex.ServiceMain
                     // Second attempt uses the device certificate; if it fails with
                     // InvalidCredentialException as well, the outer handler reports a licence
                     // error.
-                    OfflineProxy = OfflineProxyHandler.Instance.Setup(commIf, new OfflineProxyCallback(), pluCertificate, new Logger());
+                    OfflineProxy = OfflineProxyHandler.Instance.Setup(commIf, Callback, pluCertificate, new Logger());
 
                     OfflineProxy.TimeOut = 0;
 
