@@ -54,8 +54,6 @@ namespace DevExpress.Xpf.Core
         public static readonly DependencyProperty ThemeNameProperty = DependencyProperty.RegisterAttached(
             "ThemeName", typeof(string), typeof(ThemeManager), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
 
-        public static string GetThemeName(DependencyObject element) => (string)element.GetValue(ThemeNameProperty);
-
         public static void SetThemeName(DependencyObject element, string value) => element.SetValue(ThemeNameProperty, value);
     }
 

@@ -314,23 +314,17 @@ namespace DevExpress.Xpf.Grid
 
     public class GridControlLocalizer
     {
-        private readonly Dictionary<GridControlStringId, string> strings = new Dictionary<GridControlStringId, string>();
-
-        public GridControlLocalizer()
-        {
-            PopulateStringTable();
-        }
-
         public static GridControlLocalizer Active { get; set; } = new GridControlLocalizer();
 
-        public string GetLocalizedString(GridControlStringId id) => strings[id];
-
+        /// <summary>
+        /// The grid stand-in draws no menus, so the texts are not kept.
+        /// </summary>
         protected virtual void PopulateStringTable()
         {
-            foreach (GridControlStringId id in Enum.GetValues(typeof(GridControlStringId)))
-                AddString(id, id.ToString());
         }
 
-        protected void AddString(GridControlStringId id, string value) => strings[id] = value;
+        protected void AddString(GridControlStringId id, string value)
+        {
+        }
     }
 }

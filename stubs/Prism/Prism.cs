@@ -152,15 +152,12 @@ namespace Microsoft.Practices.Prism.UnityExtensions
 
         protected IModuleCatalog ModuleCatalog { get; private set; }
 
-        protected DependencyObject Shell { get; private set; }
-
         public void Run()
         {
             Container = new UnityContainer();
             ModuleCatalog = CreateModuleCatalog();
             ConfigureContainer();
-            Shell = CreateShell();
-            (Shell as Window)?.Show();
+            (CreateShell() as Window)?.Show();
         }
 
         protected virtual IModuleCatalog CreateModuleCatalog() => new ConfigurationModuleCatalog();

@@ -9,24 +9,18 @@ namespace NavXml.Xsd
         public NavTransaction(TransactionType type, Currencies currency, decimal value)
         {
             Type = type;
-            DefaultCurrency = currency;
             DefaultCurrencyValue = value;
         }
 
         public NavTransaction(TransactionType type, Currencies currency, decimal value, Currencies otherCurrency, decimal otherValue, decimal rate)
             : this(type, currency, value)
         {
-            OtherCurrency = otherCurrency;
             OtherCurrencyValue = otherValue;
-            Rate = rate;
         }
 
         public TransactionType Type { get; }
-        public Currencies DefaultCurrency { get; }
         public decimal DefaultCurrencyValue { get; }
-        public Currencies? OtherCurrency { get; }
         public decimal? OtherCurrencyValue { get; }
-        public decimal? Rate { get; }
     }
 
     public enum TransactionType
