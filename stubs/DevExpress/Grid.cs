@@ -1,18 +1,22 @@
 // Part of the DevExpress stand-in (see Core.cs): the grid and the tree list. A GridControl shows
 // its ItemsSource in a WPF DataGrid with the columns of Columns or ColumnsSource, and its
-// CurrentItem follows the selection. Grouping, summaries, best fit and master-detail rows are not
-// drawn.
+// CurrentItem follows the selection. A row whose item implements IDXDataErrorInfo has its cells and
+// itself framed in red with the error text as tooltip. Grouping, summaries, best fit and
+// master-detail rows are not drawn.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Markup;
+using System.Windows.Media;
 using DevExpress.Data;
 using DevExpress.Xpf.Editors.Settings;
+using DevExpress.XtraEditors.DXErrorProvider;
 
 namespace DevExpress.Xpf.Grid
 {
@@ -207,10 +211,11 @@ namespace DevExpress.Xpf.Grid
             foreach (var column in (ColumnsSource ?? Columns).OfType<GridColumn>())
             {
                 var binding = new Binding(column.FieldName) { Mode = BindingMode.TwoWay };
+                var cellStyle = ErrorStyle(typeof(DataGridCell), column.FieldName, column.FieldName);
                 DataGridBoundColumn shown;
                 if (column.EditSettings is ComboBoxEditSettings combo)
                 {
-                    var comboColumn = new DataGridComboBoxColumn { SelectedValuePath = combo.ValueMember, DisplayMemberPath = combo.DisplayMember, SelectedValueBinding = binding, Header = column.Header ?? column.FieldName };
+                    var comboColumn = new DataGridComboBoxColumn { SelectedValuePath = combo.ValueMember, DisplayMemberPath = combo.DisplayMember, SelectedValueBinding = binding, Header = column.Header ?? column.FieldName, CellStyle = cellStyle };
                     BindingOperations.SetBinding(comboColumn, DataGridComboBoxColumn.ItemsSourceProperty, new Binding("ItemsSource") { Source = combo });
                     column.Shown = comboColumn;
                     dataGrid.Columns.Add(comboColumn);
@@ -221,9 +226,56 @@ namespace DevExpress.Xpf.Grid
                 shown.Binding = binding;
                 shown.Header = column.Header ?? column.FieldName;
                 shown.Visibility = column.Visible ? Visibility.Visible : Visibility.Collapsed;
+                shown.CellStyle = cellStyle;
                 column.Shown = shown;
                 dataGrid.Columns.Add(shown);
             }
+            dataGrid.RowStyle = ErrorStyle(typeof(DataGridRow), null, (ColumnsSource ?? Columns).OfType<GridColumn>().Select(c => c.FieldName).ToArray());
+        }
+
+        /// <summary>
+        /// The tooltip asks the item again whenever one of the watched fields or the current item
+        /// changes; a text frames the cell or row in red.
+        /// </summary>
+        private Style ErrorStyle(Type type, string propertyName, params string[] watched)
+        {
+            var error = new MultiBinding { Converter = new ErrorTextConverter(propertyName) };
+            error.Bindings.Add(new Binding());
+            error.Bindings.Add(new Binding("CurrentItem") { Source = this });
+            foreach (var path in watched.Where(w => !string.IsNullOrEmpty(w)))
+                error.Bindings.Add(new Binding(path));
+            var style = new Style(type);
+            style.Setters.Add(new Setter(ToolTipProperty, error));
+            style.Setters.Add(new Setter(BorderBrushProperty, Brushes.Red));
+            style.Setters.Add(new Setter(BorderThicknessProperty, new Thickness(1)));
+            var valid = new Trigger { Property = ToolTipProperty, Value = null };
+            valid.Setters.Add(new Setter(BorderBrushProperty, Brushes.Transparent));
+            style.Triggers.Add(valid);
+            return style;
+        }
+
+        private sealed class ErrorTextConverter : IMultiValueConverter
+        {
+            private readonly string propertyName;
+
+            public ErrorTextConverter(string propertyName)
+            {
+                this.propertyName = propertyName;
+            }
+
+            public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
+            {
+                if (!(values[0] is IDXDataErrorInfo item))
+                    return null;
+                var info = new ErrorInfo();
+                if (propertyName == null)
+                    item.GetError(info);
+                else
+                    item.GetPropertyError(propertyName, info);
+                return string.IsNullOrEmpty(info.ErrorText) ? null : info.ErrorText;
+            }
+
+            public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture) => throw new NotSupportedException();
         }
     }
 

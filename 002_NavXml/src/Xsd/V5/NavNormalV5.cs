@@ -81,7 +81,7 @@ namespace NavXml.Xsd.V5
         /// <summary>
         /// The flat ITL element list is turned into items. Each NA starts a new item and stores the
         /// previous one. UN, IU, QY, SU and VC fill the current item and are ignored before the
-        /// first NA. Convert.ToDecimal parses with the current culture.
+        /// first NA. Decimals are parsed with the invariant culture, as the journal files write them.
         /// </summary>
         internal static IEnumerable<NavXmlRecordItemV5> GetItemsFrom(Tetel itl)
         {
@@ -105,7 +105,7 @@ namespace NavXml.Xsd.V5
                     case ItemsChoiceType1.UN:
                         {
                             if (item != null)
-                                item.UnitPrice = Convert.ToDecimal(itl.Items[indx]);
+                                item.UnitPrice = itl.Items[indx].ToDecimal();
                         }
                         break;
                     case ItemsChoiceType1.IU:
@@ -117,13 +117,13 @@ namespace NavXml.Xsd.V5
                     case ItemsChoiceType1.QY:
                         {
                             if (item != null)
-                                item.Quantity = Convert.ToDecimal(itl.Items[indx]);
+                                item.Quantity = itl.Items[indx].ToDecimal();
                         }
                         break;
                     case ItemsChoiceType1.SU:
                         {
                             if (item != null)
-                                item.SumValue = Convert.ToDecimal(itl.Items[indx]);
+                                item.SumValue = itl.Items[indx].ToDecimal();
                         }
                         break;
                     case ItemsChoiceType1.VC:

@@ -166,13 +166,13 @@ namespace Ixledex.ServiceMain.ViewModels
         }
 
         /// <summary>
-        /// Contains is a substring match on the full path. A folder name that contains "plus.xlsx",
-        /// for example, can also match.
+        /// Matches the file name without extension, ignoring case, as the folder filter does:
+        /// "Plus.xlsx" is found for "plus".
         /// </summary>
         private string GetFilePath(string fileName, IEnumerable<string> fileNames)
         {
             // Returns null when no file matches. The caller skips that category.
-            return fileNames.FirstOrDefault(file => file.Contains(string.Format("{0}.xlsx", fileName)));
+            return fileNames.FirstOrDefault(file => string.Equals(Path.GetFileNameWithoutExtension(file), fileName, StringComparison.OrdinalIgnoreCase));
         }
 
         private void UploadFolderExecute()
