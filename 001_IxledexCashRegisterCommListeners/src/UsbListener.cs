@@ -117,10 +117,14 @@ namespace Ixledex.CashRegisterComm.Listeners
             if(disposed)
                 return;
 
-            // Exit is only called on an explicit Dispose; the finalizer path passes false and
-            // leaves LibUsbDotNet untouched.
+            // The notifier is released and Exit called only on an explicit Dispose; the finalizer
+            // path passes false and leaves LibUsbDotNet untouched.
             if(disposing)
+            {
+                devNotifier.OnDeviceNotify -= OnDevNotify;
+                devNotifier.Enabled = false;
                 UsbDevice.Exit();
+            }
 
             disposed = true;
         }

@@ -37,8 +37,8 @@ namespace Ixledex.ServiceMain.Common
         }
 
         /// <summary>
-        /// With no region given, the main region from the container is used. ClosedTm runs even
-        /// when closing was refused or the view was not in the region.
+        /// With no region given, the main region from the container is used. ClosedTm runs only
+        /// when closing was allowed, even when the view was not in the region.
         /// </summary>
         public void Close(IRegion region = null)
         {
@@ -54,8 +54,8 @@ namespace Ixledex.ServiceMain.Common
                 {
                     region.Remove(this);
                 }
+                ClosedTm();
             }
-            ClosedTm();
         }
 
         public IRegionManager RegionManager { get; set; }

@@ -103,6 +103,7 @@ namespace LibUsbDotNet.DeviceNotify
 
     public interface IDeviceNotifier
     {
+        bool Enabled { get; set; }
         event EventHandler<DeviceNotifyEventArgs> OnDeviceNotify;
     }
 
@@ -112,6 +113,7 @@ namespace LibUsbDotNet.DeviceNotify
 
         private class SilentDeviceNotifier : IDeviceNotifier
         {
+            public bool Enabled { get; set; } = true;
             public event EventHandler<DeviceNotifyEventArgs> OnDeviceNotify { add { } remove { } }
         }
     }

@@ -31,6 +31,22 @@ namespace Tests.Common
         public string Name { get; set; }
     }
 
+    [XmlType("relativeA")]
+    [SettingXPath("relative/group")]
+    public class RelativeA : Setting
+    {
+        [XmlElement("name")]
+        public string Name { get; set; }
+    }
+
+    [XmlType("relativeB")]
+    [SettingXPath("relative/group")]
+    public class RelativeB : Setting
+    {
+        [XmlElement("name")]
+        public string Name { get; set; }
+    }
+
     [Collection("settings.xml")]
     public class SettingTests
     {
@@ -45,6 +61,25 @@ namespace Tests.Common
 
             var setting = SettingsXmlHandler.Instance.GetSetting<TestLink>();
             Assert.Equal(("register.local", 6001), (setting.Host, setting.Port));
+        }
+
+        [Fact]
+        public void SettingsOfOneRelativePathShareItsParentElements()
+        {
+            var first = new MenuItem<RelativeA>();
+            first.SetSettingItem(new RelativeA { Name = "a" });
+            var second = new MenuItem<RelativeB>();
+            second.SetSettingItem(new RelativeB { Name = "b" });
+
+            SettingsXmlHandler.Instance.SaveToXml(first);
+            SettingsXmlHandler.Instance.SaveToXml(second);
+            SettingsXmlHandler.Instance.Save();
+
+            var document = new System.Xml.XmlDocument();
+            document.Load(SettingsXmlHandler.Instance.FileName);
+            var group = Assert.Single(document.DocumentElement.SelectNodes("relative/group").Cast<System.Xml.XmlNode>());
+            Assert.Equal(new[] { "relativeA", "relativeB" }, group.ChildNodes.Cast<System.Xml.XmlNode>().Select(n => n.Name));
+            Assert.Equal("b", SettingsXmlHandler.Instance.GetSetting<RelativeB>().Name);
         }
 
         [Fact]

@@ -64,6 +64,40 @@ namespace Tests.NavXml
             }
         }
 
+        private static NavXmlFile ReadChanged(string name, params string[] replacements)
+        {
+            var path = System.IO.Path.GetTempFileName();
+            var text = System.IO.File.ReadAllText(System.IO.Path.Combine(AppContext.BaseDirectory, "Data", name));
+            for (var i = 0; i < replacements.Length; i += 2)
+                text = text.Replace(replacements[i], replacements[i + 1]);
+            System.IO.File.WriteAllText(path, text);
+            try
+            {
+                return new NavXmlFile(path);
+            }
+            finally
+            {
+                System.IO.File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void V5CurrencyEntriesWithoutTagsGiveNoCurrencyTransaction()
+        {
+            var file = ReadChanged("journal_v5.xml", "<FMV><CAM>1</CAM><CRA>400</CRA><CFT>400</CFT></FMV>", "<FMV/>", "<PIA>5000</PIA>", "<PIA>5000</PIA><PIC/>",
+                "</ROWS>", "<ESN><RSR>12</RSR><BSR>8</BSR><DTS>2026-11-02T13:00:00</DTS><NSZ>SZ-0001</NSZ><IID>E-1</IID>"
+                + "<PMD><FM1>200</FM1><FMV/></PMD><SUM>200</SUM><CNC>0</CNC><HSH>h12</HSH></ESN></ROWS>");
+
+            var receipt = (NavNormalV5)file.Records[3];
+            Assert.Equal(new[] { TransactionType.CashPaymentFromCustomer, TransactionType.CreditCardPayment,
+                TransactionType.CashInput, TransactionType.CashChange, TransactionType.Rounding }, receipt.Transactions.Select(t => t.Type));
+            var invoice = file.Records.OfType<NavInvoiceV5>().Single();
+            Assert.Equal(("E-1", 200m, 0m), (invoice.Iid, invoice.SumValue, invoice.CurrencyPayment));
+            Assert.Equal(TransactionType.CashPaymentFromCustomer, Assert.Single(invoice.Transactions).Type);
+            var cashIn = file.Records.OfType<NavCashInV5>().Single();
+            Assert.Equal((5000m, 5000m), (cashIn.SumValue, Assert.Single(cashIn.Transactions).DefaultCurrencyValue));
+        }
+
         [Fact]
         public void V6FileGivesOneTypedRecordPerRowInFileOrder()
         {
@@ -90,6 +124,26 @@ namespace Tests.NavXml
             Assert.Equal((NavXmlRecordType.Returned, "NY-0101", -300m), (returned.Type, returned.Vdb, returned.Sum));
             var close = (NavDayCloseV6)file.Records[8];
             Assert.Equal(("0043", 20500m, 700m), (close.Zsz, close.Nsg, close.Nst));
+        }
+
+        [Fact]
+        public void V6CopyNumberComesFromCpyAndAnEdnWithoutEdaHasNoLines()
+        {
+            var file = ReadChanged("journal_v6.xml", "<NAV>n4</NAV>", "<NAV>n4</NAV><CPY>2</CPY>",
+                "</ROWS>", "<EDN><RSR>11</RSR><BSR>7</BSR><DTS>2026-11-03T18:10:00</DTS><EIT>Info</EIT><NAV>n11</NAV><CNC>0</CNC><HSH>h11</HSH></EDN></ROWS>");
+
+            Assert.Equal((2, "n4"), (((NavNormalV6)file.Records[3]).Cpy, ((NavNormalV6)file.Records[3]).NavCrc));
+            Assert.Empty(file.Records.OfType<NavEdV6>().Single().Lines);
+        }
+
+        [Fact]
+        public void EqualCurrencyCollectionsOfTwoReadsFindEachOtherInAHashSet()
+        {
+            var first = ((NavNormalV6)Read("journal_v6.xml").Records[3]).Drc;
+            var second = ((NavNormalV6)Read("journal_v6.xml").Records[3]).Drc;
+
+            Assert.Equal(first, second);
+            Assert.Contains(second, new System.Collections.Generic.HashSet<CurrencyCollection> { first });
         }
 
         [Fact]

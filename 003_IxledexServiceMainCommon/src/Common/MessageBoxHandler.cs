@@ -91,20 +91,23 @@ namespace Ixledex.ServiceMain.Common.Common
         /// </summary>
         public static void HideLoadingScreen(Guid? blockId = null)
         {
-            if (loadingScreen == null)
+            // A local copy, as the screen's Closed handler clears the field on its own thread.
+            var screen = loadingScreen;
+            if (screen == null)
             {
                 return;
             }
-            loadingScreen.Dispatcher.Invoke(() => loadingScreen.HideLoadingScreen());
+            screen.Dispatcher.Invoke(() => screen.HideLoadingScreen());
         }
 
         public static void CloseLoadingScreen()
         {
-            if (loadingScreen == null)
+            var screen = loadingScreen;
+            if (screen == null)
             {
                 return;
             }
-            loadingScreen.Dispatcher.Invoke(() => loadingScreen.Close());
+            screen.Dispatcher.Invoke(() => screen.Close());
         }
     }
 }

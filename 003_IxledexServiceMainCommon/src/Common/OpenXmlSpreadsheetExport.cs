@@ -41,10 +41,9 @@ namespace Ixledex.ServiceMain.Common.Common
             CellReference =
                 header + index;
 
-            // Convert.ToString on a bool yields "True" or "False", not the "1" or "0" a boolean
-            // cell normally stores.
+            // A boolean cell stores "1" or "0".
             CellValue =
-                new DocumentFormat.OpenXml.Spreadsheet.CellValue(Convert.ToString(b));
+                new DocumentFormat.OpenXml.Spreadsheet.CellValue(b ? "1" : "0");
 
         }
     }
@@ -59,10 +58,9 @@ namespace Ixledex.ServiceMain.Common.Common
             CellReference =
                 header + index;
 
-            // The date text comes from the current culture, so the cell content depends on the
-            // machine's regional settings.
+            // A date cell stores ISO 8601 text, whatever the machine's regional settings.
             CellValue =
-                new DocumentFormat.OpenXml.Spreadsheet.CellValue(Convert.ToString(d));
+                new DocumentFormat.OpenXml.Spreadsheet.CellValue(d.ToString("s", System.Globalization.CultureInfo.InvariantCulture));
         }
     }
 

@@ -203,9 +203,12 @@ namespace Ixledex.ServiceMain.Common.Common
                             {
                                 // Enum.Parse accepts a member name or a numeric string and is
                                 // case-sensitive. An unknown name throws ArgumentException.
+                                // A number cell (no type or Number) holds invariant text; text
+                                // cells hold what the current culture wrote.
                                 var value = property.PropertyType.IsEnum
                                     ? Enum.Parse(property.PropertyType, cellWithValue.Value)
-                                    : ToValue(cellWithValue.Value, property.PropertyType);
+                                    : ToValue(cellWithValue.Value, property.PropertyType,
+                                        cellWithValue.Cell.DataType == null || cellWithValue.Cell.DataType == CellValues.Number ? System.Globalization.CultureInfo.InvariantCulture : null);
 
                                 property.SetValue(obj, value);
                             }
@@ -217,7 +220,7 @@ namespace Ixledex.ServiceMain.Common.Common
             return objs;
         }
 
-        public static object ToValue(string value, Type propertyType)
+        public static object ToValue(string value, Type propertyType, IFormatProvider provider = null)
         {
             if (propertyType == typeof(int?))
             {
@@ -248,10 +251,9 @@ namespace Ixledex.ServiceMain.Common.Common
                 return new XmlNullableDecimal { Value = value.Replace('.',',') };
             }
 
-            // Other types go through Convert.ChangeType with the current culture, so "1.5" into a
-            // decimal depends on the decimal separator. Nullable types other than int? throw
-            // InvalidCastException here.
-            return Convert.ChangeType(value, propertyType);
+            // Other types go through Convert.ChangeType with the given culture, or the current one
+            // when none is given; a nullable type is converted to its underlying type.
+            return Convert.ChangeType(value, Nullable.GetUnderlyingType(propertyType) ?? propertyType, provider ?? System.Globalization.CultureInfo.CurrentCulture);
         }
 
         public static int? ToNullableInt32(string s)
@@ -388,10 +390,9 @@ namespace Ixledex.ServiceMain.Common.Common
                 .Where(pd => !IgnorablePropNames.Contains(pd.Name))
                 .ToList();
 
-            // Column letters come only from A to Z, so GetRange needs at most 26 exported
-            // properties. With 27 or more it throws ArgumentException before any row is built.
+            // Columns A to Z, then AA to ZZ, as the spreadsheet names them.
             List<char> allHeaders = new List<char>("ABCDEFGHIJKLMNOPQRSTUVWXYZ".ToArray());
-            List<char> temp = allHeaders.GetRange(0, properties.Count);
+            List<string> temp = Enumerable.Range(0, properties.Count).Select(i => (i < 26 ? "" : allHeaders[i / 26 - 1].ToString()) + allHeaders[i % 26]).ToList();
 
             Row header = new Row();
 
@@ -503,8 +504,7 @@ namespace Ixledex.ServiceMain.Common.Common
         private static SheetData CreateSheetData(IEnumerable<object> list, Type type)
         {
             SheetData sheetData = new SheetData();
-            // A null list yields an empty sheet without a header. Styling then still expects a
-            // first row.
+            // A null list yields an empty sheet without a header, which styling leaves unstyled.
             if (list == null)
             {
                 return sheetData;
@@ -518,7 +518,7 @@ namespace Ixledex.ServiceMain.Common.Common
                 .ToList();
 
             List<char> allHeaders = new List<char>("ABCDEFGHIJKLMNOPQRSTUVWXYZ".ToArray());
-            List<char> temp = allHeaders.GetRange(0, properties.Count);
+            List<string> temp = Enumerable.Range(0, properties.Count).Select(i => (i < 26 ? "" : allHeaders[i / 26 - 1].ToString()) + allHeaders[i % 26]).ToList();
 
             Row header = new Row();
 
@@ -534,7 +534,7 @@ namespace Ixledex.ServiceMain.Common.Common
             return sheetData;
         }
 
-        private static void AppendHeaderRowToSheet(Row headerRow, int row, List<PropertyDescriptor> properties, List<char> headers, int col, SheetData sheetData)
+        private static void AppendHeaderRowToSheet(Row headerRow, int row, List<PropertyDescriptor> properties, List<string> headers, int col, SheetData sheetData)
         {
             headerRow.RowIndex = (UInt32)row;
 
@@ -665,9 +665,11 @@ namespace Ixledex.ServiceMain.Common.Common
                     }
 
                     stylePart.Stylesheet.CellFormats.Append(cellFormat);
-                    // The first row is always the header, because CreateSheetData appends it
-                    // before any data. First() therefore does not fail even for an empty list.
-                    DocumentFormat.OpenXml.Spreadsheet.Row headerRow = sheetData.Elements<Row>().First();
+                    // The first row is the header, because CreateSheetData appends it before any
+                    // data. A null list gives a sheet without rows, and so without a header.
+                    DocumentFormat.OpenXml.Spreadsheet.Row headerRow = sheetData.Elements<Row>().FirstOrDefault();
+                    if (headerRow == null)
+                        continue;
 
                     // Refers to the format appended just above. Each sheet gets its own copy.
                     int styleIndex = stylePart.Stylesheet.CellFormats.ChildElements.Count - 1;
@@ -720,7 +722,7 @@ namespace Ixledex.ServiceMain.Common.Common
             }
         }
 
-        private static void AppendDataRowsToSheet(IEnumerable<object> list, int row, List<PropertyDescriptor> properties, List<char> headers, SheetData sheetData)
+        private static void AppendDataRowsToSheet(IEnumerable<object> list, int row, List<PropertyDescriptor> properties, List<string> headers, SheetData sheetData)
         {
             foreach (var obj in list)
             {

@@ -129,9 +129,10 @@ namespace Ixledex.ServiceMain.Common.ViewModels
 
             if (oldSettingNode == null)
             {
-                // Empty segments are dropped, so "/a//b/" walks a then b.
+                // Empty segments are dropped, so "/a//b/" walks a then b. A relative path is looked
+                // up from the root element, as LoadFromXml does.
                 var nodes = menuItem.XmlPath.Split('/').Where(s => !string.IsNullOrEmpty(s)).ToList();
-                var path = string.Empty;
+                var path = menuItem.XmlPath.StartsWith("/") ? string.Empty : ".";
                 foreach (var nodeName in nodes)
                 {
                     path = path + "/" + nodeName;

@@ -29,12 +29,12 @@ namespace NavXml.Xsd.V5
             IsCancelled = p13.CNC == "1";
             Rsn = p13.RSN;
             FillNonTaxReceiptNumber(p13);
-            NavTransaction tmpTransaction;
-            // With PIC the amount may be in another currency and CashPayment stays unset. Without
-            // it, PIA is taken as a HUF cash amount and also counted as cash payment.
-            if (p13.PIC != null)
+            NavTransaction tmpTransaction = GetTransractionFrom(p13.PIC, TransactionType.CashIn);
+            // With a PIC whose tags and values pair up the amount may be in another currency and
+            // CashPayment stays unset. Without one, PIA is taken as a HUF cash amount and also
+            // counted as cash payment.
+            if (tmpTransaction != null)
             {
-                tmpTransaction = GetTransractionFrom(p13.PIC, TransactionType.CashIn);
                 SumValue = tmpTransaction.DefaultCurrencyValue;
                 if (tmpTransaction.OtherCurrencyValue != null)
                     CurrencyPayment = tmpTransaction.OtherCurrencyValue.Value;

@@ -28,12 +28,12 @@ namespace NavXml.Xsd.V5
             IsCancelled = p14.CNC == "1";
             Rsn = p14.RSN;
             FillNonTaxReceiptNumber(p14);
-            NavTransaction tmpTransaction;
-            // With POC the amount may be in another currency and CashPayment stays unset. Without
-            // it, POA is taken as a HUF cash amount and counted as both the sum and cash payment.
-            if (p14.POC != null)
+            NavTransaction tmpTransaction = GetTransractionFrom(p14.POC, TransactionType.CashOut);
+            // With a POC whose tags and values pair up the amount may be in another currency and
+            // CashPayment stays unset. Without one, POA is taken as a HUF cash amount and counted
+            // as both the sum and cash payment.
+            if (tmpTransaction != null)
             {
-                tmpTransaction = GetTransractionFrom(p14.POC, TransactionType.CashOut);
                 SumValue = tmpTransaction.DefaultCurrencyValue;
                 if (tmpTransaction.OtherCurrencyValue != null)
                     CurrencyPayment = tmpTransaction.OtherCurrencyValue.Value;

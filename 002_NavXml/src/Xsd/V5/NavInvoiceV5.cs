@@ -72,8 +72,9 @@ namespace NavXml.Xsd.V5
             ExpandoObject zqq = p10E.GetZqq();
             if (zqq != null)
             {
-                // Expects the path ZQQ, Z14, line; a missing key throws KeyNotFoundException.
-                var line = (List<object>) ((ExpandoObject) ((ExpandoObject) zqq.AsDictionary()["ZQQ"]).AsDictionary()["Z14"]).AsDictionary()["line"];
+                // Expects the path ZQQ, Z14, line; a missing key throws KeyNotFoundException. A
+                // single line is a text, not a list, and counts as fewer than two.
+                var line = ((ExpandoObject) ((ExpandoObject) zqq.AsDictionary()["ZQQ"]).AsDictionary()["Z14"]).AsDictionary()["line"] as List<object> ?? new List<object>();
                 // Three or more lines: tax number, name, address. Two lines: no tax number, so it
                 // is set empty. Fewer leaves all three null.
                 if (line.Count >= 3)
@@ -105,8 +106,12 @@ namespace NavXml.Xsd.V5
             if (p10E.PMD.FMV != null)
                 foreach (var fmv in p10E.PMD.FMV)
                 {
-                    Transactions.Add(GetTransractionFrom(fmv, TransactionType.CashPaymentFromCustomer));
-                    var cssf = Transactions[Transactions.Count - 1].OtherCurrencyValue;
+                    // An entry whose tags and values do not pair up gives no transaction.
+                    var transaction = GetTransractionFrom(fmv, TransactionType.CashPaymentFromCustomer);
+                    if (transaction == null)
+                        continue;
+                    Transactions.Add(transaction);
+                    var cssf = transaction.OtherCurrencyValue;
                     // With several FMV entries, the last one carrying a currency value wins.
                     if (cssf != null)
                         CurrencyPayment = cssf.Value;

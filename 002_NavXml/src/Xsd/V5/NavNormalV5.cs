@@ -56,13 +56,16 @@ namespace NavXml.Xsd.V5
 
             if (p10N.PMD.FMV != null )
             {
-                // Each FMV entry becomes a cash payment transaction. CurrencyPayment ends up with
-                // the other-currency value of the last entry that has one.
+                // Each FMV entry whose tags and values pair up becomes a cash payment transaction.
+                // CurrencyPayment ends up with the other-currency value of the last entry that has one.
                 foreach (var fmv in p10N.PMD.FMV)
                 {
-                    Transactions.Add(GetTransractionFrom(fmv, TransactionType.CashPaymentFromCustomer));
+                    var transaction = GetTransractionFrom(fmv, TransactionType.CashPaymentFromCustomer);
+                    if (transaction == null)
+                        continue;
+                    Transactions.Add(transaction);
                     
-                    var otherCurrencyValue = Transactions.Last().OtherCurrencyValue;
+                    var otherCurrencyValue = transaction.OtherCurrencyValue;
                     if (otherCurrencyValue != null)
                         CurrencyPayment = otherCurrencyValue.Value;
                 }

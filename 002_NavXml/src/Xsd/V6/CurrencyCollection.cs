@@ -168,14 +168,13 @@ namespace NavXml.Xsd.V6
 
         public override int GetHashCode()
         {
-            // Multiplying by 397 may overflow; unchecked lets it wrap instead of throwing.
+            // Only the scalars are hashed: Equals compares the lists by their summed non-zero
+            // entries, not by reference. Multiplying by 397 may overflow; unchecked lets it wrap.
             unchecked
             {
                 var hashCode = Fe1.GetHashCode();
-                hashCode = (hashCode * 397) ^ (ForeignCurrencies?.GetHashCode() ?? 0);
                 hashCode = (hashCode * 397) ^ Fe2.GetHashCode();
                 hashCode = (hashCode * 397) ^ Fee.GetHashCode();
-                hashCode = (hashCode * 397) ^ (OtherCurrencies?.GetHashCode() ?? 0);
                 return hashCode;
             }
         }

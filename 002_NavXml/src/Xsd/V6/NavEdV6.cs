@@ -46,6 +46,8 @@ namespace NavXml.Xsd.V6
         private void ParseLines(P19EDA[] edaArray)
         {
             _lines = new List<string>();
+            // A record without EDA elements has no lines.
+            if (edaArray == null) return;
             foreach( var eda in edaArray)
             {
                 // A malformed EDA entry stops all parsing, so lines from later entries are

@@ -22,15 +22,14 @@ namespace NavXml.Xsd.V6
                 Bsr = tmp;
 
             // GetProperty returns null when the generated type has no NAV property, and the GetValue
-            // call then throws; every row passed here must declare NAV and CNC.
+            // call then throws; every row passed here must declare NAV, CPY and CNC.
             var nav = row.GetType().GetProperty("NAV").GetValue(row);
             if (nav != null)
                 NavCrc = nav.ToString();
 
             var tmp1 = 0;
-            // The same NAV value is read again; Cpy gets it only when it is numeric, NavCrc keeps
-            // the raw text.
-            var val = row.GetType().GetProperty("NAV").GetValue(row);
+            // The copy number comes from CPY; Cpy gets it only when it is numeric.
+            var val = row.GetType().GetProperty("CPY").GetValue(row);
             if ((val != null) && (int.TryParse(val.ToString(), out tmp1)))
                 Cpy = tmp1;
 

@@ -12,9 +12,8 @@ namespace Ixledex.ServiceMain
         {
             ThemeManager.SetThemeName(this, Theme.Office2010BlueName);
             InitializeComponent();
-            // The fields are prefilled with fixed values.
+            // The user name is prefilled; the password is left for the user to type.
             this.UserName.Text = "Test";
-            this.Password.Text = "TestPassword1@";
         }
 
         private void Button_Click(object sender, RoutedEventArgs e)

@@ -16,14 +16,14 @@ namespace Ixledex.ServiceMain.Entities {
         }
 
         /// <summary>
-        /// The confirmation is copied along with the password, so rows downloaded from the register
-        /// pass the match check.
+        /// The register keeps no confirmation, so the password is copied into it as well, and rows
+        /// downloaded from the register pass the match check.
         /// </summary>
         public User(CashRegister.Messages.User user) {
             Code = user.Code;
             Name = user.Name;
             Password = user.Password;
-            ConfirmPassword = user.ConfirmPassword;
+            ConfirmPassword = user.Password;
             MaxDiscount = user.MaxDiscount;
             MaxExtraCharge = user.MaxExtraCharge;
             HasPassword = user.HasPassword;

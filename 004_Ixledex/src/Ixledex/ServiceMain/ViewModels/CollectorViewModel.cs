@@ -323,10 +323,10 @@ namespace Ixledex.ServiceMain.ViewModels
             Common.DI.GetInstance<IMainViewModel>().AddBusy("Gyűjtők betöltése excel-ből");
             try
             {
-                // A null result is turned into an empty list, so cancelling or a failed read
-                // clears the grid.
+                // A null result (cancelled or nothing read) keeps the current rows.
                 var itemsFromFile = Common.XlsHandler.FromXls<Entities.Collector>();
-                Items = itemsFromFile == null ? new ObservableCollection<Entities.Collector>() : new ObservableCollection<Entities.Collector>(itemsFromFile);
+                if (itemsFromFile != null)
+                    Items = new ObservableCollection<Entities.Collector>(itemsFromFile);
             }
             finally
             {

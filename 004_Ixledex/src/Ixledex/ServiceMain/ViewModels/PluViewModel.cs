@@ -291,9 +291,9 @@ namespace Ixledex.ServiceMain.ViewModels
             try
             {
                 var plus = Common.Common.XlsHandler.FromXls<Plu>();
-                // A null result from the import still replaces the list, leaving the grid empty
-                // rather than keeping the previous rows.
-                Items = plus == null ? new ObservableCollection<Plu>() : new ObservableCollection<Plu>(plus);
+                // A null result from the import (cancelled or nothing read) keeps the previous rows.
+                if (plus != null)
+                    Items = new ObservableCollection<Plu>(plus);
             }
             finally
             {

@@ -211,8 +211,8 @@ namespace Ixledex.ServiceMain.ViewModels
                         }
                     }
 
-                    // These flags are static and shared by every export, so they are switched off
-                    // again after ToXls; an exception in ToXls leaves them set.
+                    // These flags are static and shared by every export, so the finally block
+                    // switches them off again, also when ToXls throws.
                     Common.Common.XlsHandler.IsDecimalCellsEnabled = true;
                     Common.Common.XlsHandler.IsBoldHeaderEnabled = true;
                     Common.Common.XlsHandler.IsFrozenTopRowEnabled = true;
@@ -268,9 +268,6 @@ namespace Ixledex.ServiceMain.ViewModels
                         },
                         null);
 
-                    Common.Common.XlsHandler.IsDecimalCellsEnabled = false;
-                    Common.Common.XlsHandler.IsBoldHeaderEnabled = false;
-                    Common.Common.XlsHandler.IsFrozenTopRowEnabled = false;
                     DI.GetInstance<IMainViewModel>().RemoveBusy();
                 }
             }
@@ -288,6 +285,9 @@ namespace Ixledex.ServiceMain.ViewModels
             }
             finally
             {
+                Common.Common.XlsHandler.IsDecimalCellsEnabled = false;
+                Common.Common.XlsHandler.IsBoldHeaderEnabled = false;
+                Common.Common.XlsHandler.IsFrozenTopRowEnabled = false;
                 DI.GetInstance<IMainViewModel>().RemoveBusy();
             }
         }

@@ -229,9 +229,10 @@ namespace Ixledex.ServiceMain.ViewModels {
             Common.Common.DI.GetInstance<IMainViewModel>().AddBusy("Felhasználók betöltése excel-ből");
             try {
                 IList<User> users = Common.Common.XlsHandler.FromXls<User>();
-                // A null result from the import clears the grid to an empty list instead of
-                // leaving the old rows in place.
-                Items = users == null ? new ObservableCollection<User>() : new ObservableCollection<User>(users);
+                // A null result from the import (cancelled or nothing read) leaves the old rows in
+                // place.
+                if (users != null)
+                    Items = new ObservableCollection<User>(users);
             }
             finally {
                 Common.Common.DI.GetInstance<IMainViewModel>().RemoveBusy();

@@ -243,8 +243,7 @@ namespace Ixledex.ServiceMain.ViewModels
         }
 
         /// <summary>
-        /// A null result from the Excel reader is treated as an empty file, so the list is always
-        /// replaced with a non-null collection.
+        /// A null result from the Excel reader (cancelled or nothing read) keeps the current list.
         /// </summary>
         private void FromXlsExecute()
         {
@@ -252,9 +251,7 @@ namespace Ixledex.ServiceMain.ViewModels
             try
             {
                 var vouchers = Common.Common.XlsHandler.FromXls<Voucher>();
-                if (vouchers == null)
-                    Items = new ObservableCollection<Voucher>();
-                else
+                if (vouchers != null)
                     Items = new ObservableCollection<Voucher>(vouchers);
             }
             finally

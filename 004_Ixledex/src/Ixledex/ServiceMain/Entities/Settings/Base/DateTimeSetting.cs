@@ -14,8 +14,8 @@ namespace Ixledex.ServiceMain.Entities.Settings.Base
 
         public override string XmlValue
         {
-            // Example: 1970-01-02 becomes "86400000".
-            get { return (Value - JavaDateTime).TotalMilliseconds.ToString(); }
+            // Example: 1970-01-02 becomes "86400000"; parts of a millisecond are dropped.
+            get { return ((long)(Value - JavaDateTime).TotalMilliseconds).ToString(); }
             protected set { Value = JavaDateTime.AddMilliseconds(Convert.ToInt64(value)); }
         }
     }
