@@ -58,20 +58,17 @@ namespace Tests.Common
         [Fact]
         public void NumberCellsAreReadBackUnderAHungarianCulture()
         {
-            var culture = System.Globalization.CultureInfo.CurrentCulture;
             try
             {
                 XlsHandler.IsDecimalCellsEnabled = true;
                 XlsHandler.ToXls(file, Rows);
-                System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("hu-HU");
-
-                Assert.Equal(Text(Rows), Text(XlsHandler.FromXls<XlsRow>(file)));
             }
             finally
             {
                 XlsHandler.IsDecimalCellsEnabled = false;
-                System.Globalization.CultureInfo.CurrentCulture = culture;
             }
+
+            HungarianCulture.Run(() => Assert.Equal(Text(Rows), Text(XlsHandler.FromXls<XlsRow>(file))));
         }
 
         [Fact]
@@ -95,17 +92,11 @@ namespace Tests.Common
         [Fact]
         public void BoolAndDateCellsHoldTheirSpreadsheetForms()
         {
-            var culture = System.Globalization.CultureInfo.CurrentCulture;
-            try
+            HungarianCulture.Run(() =>
             {
-                System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("hu-HU");
                 Assert.Equal(("1", "0"), (new BoolCell("A", true, 2).CellValue.Text, new BoolCell("A", false, 3).CellValue.Text));
                 Assert.Equal("2026-12-14T08:30:05", new DateCell("B", new DateTime(2026, 12, 14, 8, 30, 5), 2).CellValue.Text);
-            }
-            finally
-            {
-                System.Globalization.CultureInfo.CurrentCulture = culture;
-            }
+            });
         }
 
         [Fact]

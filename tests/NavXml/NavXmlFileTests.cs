@@ -44,26 +44,6 @@ namespace Tests.NavXml
             Assert.Equal("0042", ((INavDayClose)file.Records[9]).Zsz);
         }
 
-        [Fact]
-        public void V5ItemDecimalsAreReadWithADotUnderAHungarianCulture()
-        {
-            var path = System.IO.Path.GetTempFileName();
-            var text = System.IO.File.ReadAllText(System.IO.Path.Combine(AppContext.BaseDirectory, "Data", "journal_v5.xml"));
-            System.IO.File.WriteAllText(path, text.Replace("<QY>2</QY><SU>700</SU>", "<QY>1.5</QY><SU>525.5</SU>"));
-            var culture = System.Globalization.CultureInfo.CurrentCulture;
-            try
-            {
-                System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("hu-HU");
-                var item = ((NavNormalV5)new NavXmlFile(path).Records[3]).Items.First();
-                Assert.Equal((1.5m, 525.5m), (item.Quantity, item.SumValue));
-            }
-            finally
-            {
-                System.Globalization.CultureInfo.CurrentCulture = culture;
-                System.IO.File.Delete(path);
-            }
-        }
-
         private static NavXmlFile ReadChanged(string name, params string[] replacements)
         {
             var path = System.IO.Path.GetTempFileName();
@@ -79,6 +59,16 @@ namespace Tests.NavXml
             {
                 System.IO.File.Delete(path);
             }
+        }
+
+        [Fact]
+        public void V5ItemDecimalsAreReadWithADotUnderAHungarianCulture()
+        {
+            HungarianCulture.Run(() =>
+            {
+                var item = ((NavNormalV5)ReadChanged("journal_v5.xml", "<QY>2</QY><SU>700</SU>", "<QY>1.5</QY><SU>525.5</SU>").Records[3]).Items.First();
+                Assert.Equal((1.5m, 525.5m), (item.Quantity, item.SumValue));
+            });
         }
 
         [Fact]
