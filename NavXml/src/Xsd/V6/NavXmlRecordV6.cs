@@ -5,123 +5,104 @@ using NavXml.Xsd.Generated.V6;
 namespace NavXml.Xsd.V6
 {
     /// <summary>
-    /// Holds a currency name and amount pair; IsEqualTo compares both fields exactly.
+    /// Base class for all V6 xml record types.
     /// </summary>
-    public class OtherCurrency: IDeepCloneable<OtherCurrency>, IDeepCloneable
+    public abstract class NavXmlRecordV6 : INavXmlRecord
     {
-        public string Fen { get; set; }
-        public decimal Fes { get; set; }
-
         /// <summary>
-        /// Throws NullReferenceException when other is null, unlike ForeignCurrency.IsEqualTo.
+        /// Empty construtor.
         /// </summary>
-        public bool IsEqualTo(OtherCurrency other)
+        protected NavXmlRecordV6()
         {
-            return Fen == other.Fen && Fes == other.Fes;
         }
 
-        public OtherCurrency DeepClone()
+        protected NavXmlRecordV6(object xmlRow, ItemsChoiceType7 elementType, NavXmlFile xmlFile)
         {
-            return new OtherCurrency {Fen = this.Fen, Fes = this.Fes};
+            // TUD rows have no DTS field, so their creation date comes from OLD.
+            string fieldName = "DTS";
+            if (elementType == ItemsChoiceType7.TUD)
+                fieldName = "OLD";
+            // Reflection requires the row to expose the named property; a null value reaches
+            // DecodeDate unchanged.
+            var dts = ((string) xmlRow.GetType().GetProperty(fieldName).GetValue(xmlRow)).DecodeDate();
+
+            Hsh = (string) xmlRow.GetType().GetProperty("HSH").GetValue(xmlRow);
+            // Test variants are element names ending in T; EVT ends in T too but is not a test
+            // record, hence the exclusion.
+            IsTestMode = elementType.ToString().EndsWith("T") && elementType != ItemsChoiceType7.EVT;
+            CreationDate = dts;
+            // The heartbeat record sets the file APN itself, so it must not copy the still-unset
+            // file value.
+            if (elementType != ItemsChoiceType7.LON)
+                Apn = xmlFile.Apn;
+
+            FillRsr(xmlRow);
         }
 
-        object IDeepCloneable.DeepClone()
+        protected void FillRsr(object xmlRow)
         {
-            return DeepClone();
-        }
-    }
-
-    public class ForeignCurrency : IDeepCloneable<ForeignCurrency>, IDeepCloneable
-    {
-        public decimal Cam { get; set; }
-        public string Cty { get; set; }
-        public decimal Cra { get; set; }
-        public decimal Cft { get; set; }
-
-        /// <summary>
-        /// Cam, Cty and Cra must match exactly, while Cft may differ by a relative tolerance below
-        /// 0.00001.
-        /// </summary>
-        public bool IsEqualTo(ForeignCurrency other)
-        {
-            if (other == null) return false;
-            // The exact comparison runs first so that two zero Cft values never reach Ratio, where
-            // the maximum would be zero and the division would throw.
-            return Cam == other.Cam && Cty == other.Cty && Cra == other.Cra && (Cft == other.Cft || Ratio(Cft, other.Cft) < 0.00001m);
-        }
-        /// <summary>
-        /// Relative difference against the larger magnitude, e.g. 100 and 100.0005 give 0.0005 /
-        /// 100.0005, about 0.000005, which counts as equal.
-        /// </summary>
-        private decimal Ratio(decimal x, decimal y) => Math.Abs(x - y) / Math.Max(Math.Abs(x), Math.Abs(y));
-
-        public ForeignCurrency DeepClone()
-        {
-            return new ForeignCurrency { Cty = this.Cty, Cam = this.Cam, Cft = this.Cft, Cra = this.Cra };
-        }
-
-        object IDeepCloneable.DeepClone()
-        {
-            return DeepClone();
-        }
-    }
-
-    public class NavCashStatementV6 : NavFinancialV6, INavCashStatement
-    {
-        public NavCashStatementV6(object row, ItemsChoiceType7 elementType, NavXmlFile xmlFile) : base(row, elementType, xmlFile)
-        {
-            // The row must be a P12; any other type throws InvalidCastException here.
-            Parse((P12)row);
-        }
-
-        public decimal Inv { get; set; }
-        public decimal Ins { get; set; }
-        public decimal Ine { get; set; }
-        public decimal Tip { get; set; }
-        public decimal Nse { get; set; }
-        public int Nsd { get; set; }
-        public decimal Irv { get; set; }
-        public int Irn { get; set; }
-
-        public CurrencyCollection Cus { get; set; }
-        public CurrencyCollection Cio { get; set; }
-        public CurrencyCollection Cro { get; set; }
-        public CurrencyCollection Sel { get; set; }
-
-        /// <summary>
-        /// The four currency collections go through the same GetDrc conversion as the Drc of other
-        /// financial records.
-        /// </summary>
-        private void Parse(P12 row)
-        {
-            this.Type = NavXmlRecordType.CashStatement;
-            this.Cro = GetDrc(row.CRO);
-            this.Sel = GetDrc(row.SEL);
-            this.Cio = GetDrc(row.CIO);
-            this.Cus = GetDrc(row.CUS);
-            this.Irn = row.IRN.ToInt();
-            this.Irv = row.IRV.ToDecimal();
-            this.Nsd = row.NSD.ToInt();
-            this.Nse = row.NSE.ToDecimal();
-            this.Tip = row.TIP.ToDecimal();
-            this.Ine = row.INE.ToDecimal();
-            this.Ins = row.INS.ToDecimal();
-            this.Inv = row.INV.ToDecimal();
+            // Convert.ToInt32 of a null string gives 0; a non-numeric RSR throws FormatException.
+            Rsr = Convert.ToInt32((string) xmlRow.GetType().GetProperty("RSR").GetValue(xmlRow));            
         }
 
         /// <summary>
-        /// These J-prefixed totals are never filled by Parse and stay zero unless set from outside.
+        /// HSH Control unit domain (Adószám-Pénztáros azonosító-Pénztárgépprogram csoport kód).
         /// </summary>
-        public decimal Jba { get; set; }
-        public decimal Jbn { get; set; }
-        public decimal Jbk { get; set; }
-        public decimal Jbr { get; set; }
-        public decimal Jbv { get; set; }
-        public decimal Jbb { get; set; }
-        public decimal Jbe { get; set; }
-        public decimal Jka { get; set; }
-        public decimal Jkv { get; set; }
-        public decimal Jkb { get; set; }
-        public decimal Jke { get; set; }
+        public string Apn { get; set; }
+
+        /// <summary>
+        /// indicates the name of the containers file name.
+        /// </summary>
+        public string ContainerFileName { get; set; }
+
+        /// <summary>
+        /// xml row content as a string.
+        /// </summary>
+        public string XmlContent { get; set; }
+
+        /// <summary>
+        /// The number of records in current file.
+        /// </summary>
+        public int Rsr { get; set; }
+
+        /// <summary>
+        /// Semantic version of the xsd file.
+        /// </summary>
+        public string XsdSchemaVersion { get; set; }
+
+        /// <summary>
+        /// TRUE if the transaction was Test Environment Transaction.
+        /// </summary>
+        public bool IsTestMode { get; set; }
+
+        /// <summary>
+        /// Creation date of the record.
+        /// </summary>
+        public DateTime CreationDate { get; set; }
+
+        /// <summary>
+        /// Date of finalization.
+        /// </summary>
+        public DateTime FinalizedDate { get; set; }
+
+        /// <summary>
+        /// Set by subclasses from the CNC field; stays false otherwise.
+        /// </summary>
+        public bool IsCancelled { get; set; }
+
+        /// <summary>
+        /// Record unique id of the current type.
+        /// </summary>
+        public string Id { get; set; }
+
+        /// <summary>
+        /// Cash register transaction type.
+        /// </summary>
+        public NavXmlRecordType Type { get; set; }
+
+        /// <summary>
+        /// Hash code.
+        /// </summary>
+        public string Hsh { get; set; }
     }
 }
