@@ -14,8 +14,7 @@ namespace NavXml.Xsd.V5
             : base(row, elementType, xmlFile)
         {
             // The cast throws InvalidCastException unless row is a P13.
-            var p13 = (P13)row;
-            Parse(p13);
+            Parse((P13)row);
         }
 
         /// <summary>
@@ -29,24 +28,24 @@ namespace NavXml.Xsd.V5
             IsCancelled = p13.CNC == "1";
             Rsn = p13.RSN;
             FillNonTaxReceiptNumber(p13);
-            NavTransaction tmpTransaction = GetTransractionFrom(p13.PIC, TransactionType.CashIn);
+            NavTransaction transaction = GetTransactionFrom(p13.PIC, TransactionType.CashIn);
             // With a PIC whose tags and values pair up the amount may be in another currency and
             // CashPayment stays unset. Without one, PIA is taken as a HUF cash amount and also
             // counted as cash payment.
-            if (tmpTransaction != null)
+            if (transaction != null)
             {
-                SumValue = tmpTransaction.DefaultCurrencyValue;
-                if (tmpTransaction.OtherCurrencyValue != null)
-                    CurrencyPayment = tmpTransaction.OtherCurrencyValue.Value;
+                SumValue = transaction.DefaultCurrencyValue;
+                if (transaction.OtherCurrencyValue != null)
+                    CurrencyPayment = transaction.OtherCurrencyValue.Value;
             }
             else
             {
-                tmpTransaction = new NavTransaction(TransactionType.CashIn, Currencies.HUF, p13.PIA.ToDecimal());
-                SumValue = tmpTransaction.DefaultCurrencyValue;
-                CashPayment = tmpTransaction.DefaultCurrencyValue;
+                transaction = new NavTransaction(TransactionType.CashIn, Currencies.HUF, p13.PIA.ToDecimal());
+                SumValue = transaction.DefaultCurrencyValue;
+                CashPayment = transaction.DefaultCurrencyValue;
             }
             // A cash-in record always carries exactly one transaction.
-            Transactions = new List<NavTransaction>(1) { tmpTransaction };
+            Transactions = new List<NavTransaction>(1) { transaction };
         }
     }
 }

@@ -13,8 +13,7 @@ namespace NavXml.Xsd.V5
             : base(row, elementType, xmlFile)
         {
             // The cast throws InvalidCastException unless row is a P14.
-            var p14 = (P14)row;
-            Parse(p14);
+            Parse((P14)row);
         }
 
         /// <summary>
@@ -28,24 +27,24 @@ namespace NavXml.Xsd.V5
             IsCancelled = p14.CNC == "1";
             Rsn = p14.RSN;
             FillNonTaxReceiptNumber(p14);
-            NavTransaction tmpTransaction = GetTransractionFrom(p14.POC, TransactionType.CashOut);
+            NavTransaction transaction = GetTransactionFrom(p14.POC, TransactionType.CashOut);
             // With a POC whose tags and values pair up the amount may be in another currency and
             // CashPayment stays unset. Without one, POA is taken as a HUF cash amount and counted
             // as both the sum and cash payment.
-            if (tmpTransaction != null)
+            if (transaction != null)
             {
-                SumValue = tmpTransaction.DefaultCurrencyValue;
-                if (tmpTransaction.OtherCurrencyValue != null)
-                    CurrencyPayment = tmpTransaction.OtherCurrencyValue.Value;
+                SumValue = transaction.DefaultCurrencyValue;
+                if (transaction.OtherCurrencyValue != null)
+                    CurrencyPayment = transaction.OtherCurrencyValue.Value;
             }
             else
             {
                 var cashSum = p14.POA.ToDecimal();
-                tmpTransaction = new NavTransaction(TransactionType.CashOut, Currencies.HUF, cashSum);
+                transaction = new NavTransaction(TransactionType.CashOut, Currencies.HUF, cashSum);
                 SumValue = CashPayment = cashSum;
             }
             // A cash-out record always carries exactly one transaction.
-            Transactions = new List<NavTransaction>(1) { tmpTransaction };
+            Transactions = new List<NavTransaction>(1) { transaction };
         }
     }
 }

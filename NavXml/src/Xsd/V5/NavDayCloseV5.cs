@@ -14,8 +14,7 @@ namespace NavXml.Xsd.V5
         {
             // The cast throws InvalidCastException unless row is a P11, so only P11 day-close
             // elements may be routed to this constructor.
-            var p11 = (P11)row;
-            Parse(p11);
+            Parse((P11)row);
         }
 
         private void Parse(P11 p11)

@@ -12,8 +12,7 @@ namespace NavXml.Xsd.V5
 		{
 			// The cast throws InvalidCastException unless row is a P18. NavReturnedV5 relies on
 			// this parse and then overrides Type.
-			var p18 = (P18)row;
-			Parse(p18);
+			Parse((P18)row);
 		}
 
 		public string Vbs { get; set; }

@@ -39,7 +39,7 @@ namespace NavXml.Xsd.V5
         /// Returns null unless both arrays are present, non-empty and of equal length, so tags and
         /// values can be paired by index.
         /// </summary>
-        protected NavTransaction GetTransractionFrom(Valuta_adatok valutaAdatok, TransactionType transactionType)
+        protected NavTransaction GetTransactionFrom(Valuta_adatok valutaAdatok, TransactionType transactionType)
         {
             if (valutaAdatok?.ItemsElementName == null)
             {
@@ -95,26 +95,26 @@ namespace NavXml.Xsd.V5
 
             if (dict != null)
             {
-                var dtl = (ExpandoObject)((ExpandoObject)dict.AsDictionary()["ZQQ"]).AsDictionary()["Z10"];
+                var z10 = (ExpandoObject)((ExpandoObject)dict.AsDictionary()["ZQQ"]).AsDictionary()["Z10"];
 
                 // A string DTL stands for an element with no children, so there are no line items.
-                if (((IDictionary<string, object>)dtl)["DTL"] is string)
+                if (z10.AsDictionary()["DTL"] is string)
                 {
                     return new List<NavXmlRecordItemV5>();
                 }
 
-                var inner = (ExpandoObject)((IDictionary<string, object>)dtl)["DTL"];
+                var dtl = (ExpandoObject)z10.AsDictionary()["DTL"];
 
                 // A single "item" is an ExpandoObject rather than a list, so it is wrapped to keep
                 // one loop for both shapes.
-                var innerDict = inner.AsDictionary()["item"] as List<object>;
-                if (innerDict == null)
+                var itemList = dtl.AsDictionary()["item"] as List<object>;
+                if (itemList == null)
                 {
-                    innerDict = new List<object>();
-                    innerDict.Add(inner.AsDictionary()["item"] as ExpandoObject);
+                    itemList = new List<object>();
+                    itemList.Add(dtl.AsDictionary()["item"] as ExpandoObject);
                 }
 
-                foreach (ExpandoObject entry in innerDict)
+                foreach (ExpandoObject entry in itemList)
                 {
                     var itemDict = entry.AsDictionary();
 
@@ -158,20 +158,20 @@ namespace NavXml.Xsd.V5
 
             return dict;
         }
-        protected Dictionary<string, decimal> GetGyjDict(GyujtoA gyujtoF)
+        protected Dictionary<string, decimal> GetGyjDict(GyujtoA gyujtoA)
         {
             var dict = new Dictionary<string, decimal>();
 
-            if (gyujtoF?.Items == null || gyujtoF.ItemsElementName == null)
+            if (gyujtoA?.Items == null || gyujtoA.ItemsElementName == null)
             {
                 return dict;
             }
 
-            for (int i = 0; i < gyujtoF.Items.Length - 1; i += 2)
+            for (int i = 0; i < gyujtoA.Items.Length - 1; i += 2)
             {
                 dict.Add(
-                    gyujtoF.Items[i],
-                    gyujtoF.Items[i + 1].ToDecimal()
+                    gyujtoA.Items[i],
+                    gyujtoA.Items[i + 1].ToDecimal()
                     );
             }
 

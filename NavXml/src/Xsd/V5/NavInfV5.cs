@@ -8,8 +8,7 @@ namespace NavXml.Xsd.V5
         public NavInfV5(object row, ItemsChoiceType6 elementType, NavXmlFile xmlFile)
             : base(row, elementType, xmlFile)
         {
-            var inf = (INF_tip)row;
-            ParseV5(inf);
+            ParseV5((INF_tip)row);
 
             // The file keeps the firmware of the last INF record read, so later records in the
             // same file see this value.

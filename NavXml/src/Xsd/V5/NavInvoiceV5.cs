@@ -107,14 +107,14 @@ namespace NavXml.Xsd.V5
                 foreach (var fmv in p10E.PMD.FMV)
                 {
                     // An entry whose tags and values do not pair up gives no transaction.
-                    var transaction = GetTransractionFrom(fmv, TransactionType.CashPaymentFromCustomer);
+                    var transaction = GetTransactionFrom(fmv, TransactionType.CashPaymentFromCustomer);
                     if (transaction == null)
                         continue;
                     Transactions.Add(transaction);
-                    var cssf = transaction.OtherCurrencyValue;
+                    var otherCurrencyValue = transaction.OtherCurrencyValue;
                     // With several FMV entries, the last one carrying a currency value wins.
-                    if (cssf != null)
-                        CurrencyPayment = cssf.Value;
+                    if (otherCurrencyValue != null)
+                        CurrencyPayment = otherCurrencyValue.Value;
                 }
 
             SumValue = Sum = p10E.SUM.ToDecimal();

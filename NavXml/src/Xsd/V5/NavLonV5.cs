@@ -8,8 +8,7 @@ namespace NavXml.Xsd.V5
         public NavLonV5(object row, ItemsChoiceType6 elementType, NavXmlFile xmlFile)
             : base(row, elementType, xmlFile)
         {
-            var lon = (LON_tip)row;
-            ParseV5(lon);
+            ParseV5((LON_tip)row);
 
             // The file keeps the APN from the most recent login; records built after it copy that
             // value in the base constructor.

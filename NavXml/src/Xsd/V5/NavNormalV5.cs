@@ -40,19 +40,19 @@ namespace NavXml.Xsd.V5
             Gyj = GetGyjDict(p10N.GYJ);
             Tax = GetGyjDict(p10N.TAX);
 
-            var  FM1 = p10N.PMD.FM1.ToDecimal();
-            var FM2 = p10N.PMD.FM2.ToDecimal();
-            var FM3 = p10N.PMD.FM3.ToDecimal();
+            var fm1 = p10N.PMD.FM1.ToDecimal();
+            var fm2 = p10N.PMD.FM2.ToDecimal();
+            var fm3 = p10N.PMD.FM3.ToDecimal();
             Transactions = new List<NavTransaction>();
 
             // Zero amounts for cash, card or voucher produce no transaction, so the list holds
             // only the payment types actually used.
-            if (FM1 != 0)
-                Transactions.Add(new NavTransaction(TransactionType.CashPaymentFromCustomer, Currencies.HUF, FM1));
-            if (FM2 != 0)
-                Transactions.Add(new NavTransaction(TransactionType.CreditCardPayment, Currencies.HUF, FM2));
-            if (FM3 != 0)
-                Transactions.Add(new NavTransaction(TransactionType.VoucherPayment, Currencies.HUF, FM3));
+            if (fm1 != 0)
+                Transactions.Add(new NavTransaction(TransactionType.CashPaymentFromCustomer, Currencies.HUF, fm1));
+            if (fm2 != 0)
+                Transactions.Add(new NavTransaction(TransactionType.CreditCardPayment, Currencies.HUF, fm2));
+            if (fm3 != 0)
+                Transactions.Add(new NavTransaction(TransactionType.VoucherPayment, Currencies.HUF, fm3));
 
             if (p10N.PMD.FMV != null )
             {
@@ -60,7 +60,7 @@ namespace NavXml.Xsd.V5
                 // CurrencyPayment ends up with the other-currency value of the last entry that has one.
                 foreach (var fmv in p10N.PMD.FMV)
                 {
-                    var transaction = GetTransractionFrom(fmv, TransactionType.CashPaymentFromCustomer);
+                    var transaction = GetTransactionFrom(fmv, TransactionType.CashPaymentFromCustomer);
                     if (transaction == null)
                         continue;
                     Transactions.Add(transaction);
@@ -71,9 +71,9 @@ namespace NavXml.Xsd.V5
                 }
             }
 
-            CashPayment = FM1;
-            CardPayment = FM2;
-            VoucherPayment = FM3;
+            CashPayment = fm1;
+            CardPayment = fm2;
+            VoucherPayment = fm3;
             // Cash input, change and rounding are always added, even when zero, and they come
             // after the payment transactions.
             Transactions.Add(new NavTransaction(TransactionType.CashInput, Currencies.HUF, Inp));

@@ -13,8 +13,7 @@ namespace NavXml.Xsd.V5
 		{
 			// The cast throws InvalidCastException unless row is an OPR_tip. The four result codes
 			// are stored as raw strings without interpretation.
-			var p31 = (OPR_tip)row;
-			Parse(p31);
+			Parse((OPR_tip)row);
 		}
 
 		private void Parse(OPR_tip opr)

@@ -12,11 +12,11 @@ namespace NavXml.Xsd.V5
         {
             // Every row reaching this constructor must be a RekFej. Convert.ToInt32 throws
             // FormatException on non-numeric BSR and gives 0 for null.
-            var rekodlancommon = (RekFej)row;
-            Bsr = Convert.ToInt32(rekodlancommon.BSR);
+            var rekFej = (RekFej)row;
+            Bsr = Convert.ToInt32(rekFej.BSR);
             if (xmlFile.ParseZqq)
             {
-                ParseZqq(rekodlancommon);
+                ParseZqq(rekFej);
             }
 
             // This must run after ParseZqq because the cashier is read from the Zqq footer.
@@ -40,13 +40,13 @@ namespace NavXml.Xsd.V5
         /// </summary>
         private string GetCashier()
         {
-            string cashierMagic = "Pénztáros: ".ToUpper();
-            var rows = this.Zqq?.Z01?.Footer?.ElementValues?
+            string cashierPrefix = "Pénztáros: ".ToUpper();
+            var line = this.Zqq?.Z01?.Footer?.ElementValues?
                         .Where(l => l != null)
-                        .FirstOrDefault(l => l.ToUpper().StartsWith(cashierMagic));
+                        .FirstOrDefault(l => l.ToUpper().StartsWith(cashierPrefix));
 
-            if (rows != null && rows.Length > cashierMagic.Length)
-                return rows.Substring(cashierMagic.Length);
+            if (line != null && line.Length > cashierPrefix.Length)
+                return line.Substring(cashierPrefix.Length);
 
             return null;
         }

@@ -13,8 +13,7 @@ namespace NavXml.Xsd.V5
         {
             // The cast throws InvalidCastException unless row is a STA_tip. All fields are kept as
             // raw strings.
-            var p32 = (STA_tip)row;
-            Parse(p32);
+            Parse((STA_tip)row);
         }
 
         public string Smt { get; set; }

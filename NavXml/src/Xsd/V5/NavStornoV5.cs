@@ -13,8 +13,7 @@ namespace NavXml.Xsd.V5
         public NavStornoV5(object row, ItemsChoiceType6 elementType, NavXmlFile xmlFile)
             : base(row, elementType, xmlFile)
         {
-            var p17 = (P17)row;
-            Parse(p17);
+            Parse((P17)row);
         }
 
         /// <summary>

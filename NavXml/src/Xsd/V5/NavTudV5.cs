@@ -13,8 +13,7 @@ namespace NavXml.Xsd.V5
             : base(row, elementType, xmlFile)
         {
             // The cast throws InvalidCastException unless row is a TUD_tip.
-            var p34 = (TUD_tip)row;
-            Parse(p34);
+            Parse((TUD_tip)row);
         }
 
         public DateTime Old { get; set; }

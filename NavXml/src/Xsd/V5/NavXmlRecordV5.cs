@@ -86,21 +86,21 @@ namespace NavXml.Xsd.V5
 
         protected void FillNonTaxReceiptNumber(RekFej rekFej)
         {
-            var jsonData = (ExpandoObject)GetZqq(rekFej);
+            var zqq = (ExpandoObject)GetZqq(rekFej);
 
-            if (jsonData != null)
+            if (zqq != null)
             {
                 // This assumes the expando holds a "ZQQ" key at its top level; if the key is
                 // absent, the indexer throws.
-                var zqqSet = (ExpandoObject)jsonData.AsDictionary()["ZQQ"];
+                var zqqSet = (ExpandoObject)zqq.AsDictionary()["ZQQ"];
                 if (zqqSet.AsDictionary().ContainsKey("Z16"))
                 {
                     var z16Set = (ExpandoObject)zqqSet.AsDictionary()["Z16"];
                     if (z16Set.AsDictionary().ContainsKey("nonTaxReceiptNumber"))
                     {
-                        var nonTaxReceiptNumber2 = z16Set.AsDictionary()["nonTaxReceiptNumber"];
+                        var nonTaxReceiptNumber = z16Set.AsDictionary()["nonTaxReceiptNumber"];
                         // When Z16 carries a nonTaxReceiptNumber, it overwrites Id.
-                        Id = nonTaxReceiptNumber2.ToString();
+                        Id = nonTaxReceiptNumber.ToString();
                     }
                 }
             }

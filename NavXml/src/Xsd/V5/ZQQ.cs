@@ -92,12 +92,12 @@ namespace NavXml.Xsd.V5
     {
         public Z01(XElement xElement)
         {
-            XElement child;
+            XElement footerElement;
             // Footer stays null both when the footer element is missing and when it has no child
             // elements.
-            if ((child = xElement.Element("footer")) != null && child.HasElements)
+            if ((footerElement = xElement.Element("footer")) != null && footerElement.HasElements)
             {
-                Footer = new XmlElementList(child.Elements());
+                Footer = new XmlElementList(footerElement.Elements());
             }
         }
 
@@ -108,25 +108,25 @@ namespace NavXml.Xsd.V5
     {
         public Z02(XElement xElement)
         {
-            XElement child;
+            XElement addedItemsElement;
             // AddedItems and DeletedItems are null, not empty, when their element is missing or
             // has no children.
-            if ((child = xElement.Element("addedItems")) != null && child.HasElements)
+            if ((addedItemsElement = xElement.Element("addedItems")) != null && addedItemsElement.HasElements)
             {
                 AddedItems = [];
-                foreach (var itemDetails in child.Elements().Select(element => new ItemDetails(element)))
+                foreach (var itemDetails in addedItemsElement.Elements().Select(element => new ItemDetails(element)))
                 {
                     AddedItems.Add(itemDetails);
                 }
             }
 
-            XElement child2;
-            if ((child2 = xElement.Element("deletedItems")) != null && child2.HasElements)
+            XElement deletedItemsElement;
+            if ((deletedItemsElement = xElement.Element("deletedItems")) != null && deletedItemsElement.HasElements)
             {
                 DeletedItems = [];
-                foreach (var itemDetails2 in child2.Elements().Select(element2 => new ItemDetails(element2)))
+                foreach (var itemDetails in deletedItemsElement.Elements().Select(element => new ItemDetails(element)))
                 {
-                    DeletedItems.Add(itemDetails2);
+                    DeletedItems.Add(itemDetails);
                 }
             }
         }
@@ -148,33 +148,33 @@ namespace NavXml.Xsd.V5
 
         public Z03(XElement xElement)
         {
-            XElement child;
-            if ((child = xElement.Element("FM1")) != null && child.HasElements)
+            XElement fm1Element;
+            if ((fm1Element = xElement.Element("FM1")) != null && fm1Element.HasElements)
             {
                 Fm1 = [];
-                foreach (var paymentMethod in child.Elements().Select(element => new PaymentMethod(element)))
+                foreach (var paymentMethod in fm1Element.Elements().Select(element => new PaymentMethod(element)))
                 {
                     Fm1.Add(paymentMethod);
                 }
             }
 
-            XElement child2;
-            if ((child2 = xElement.Element("FM2")) != null && child2.HasElements)
+            XElement fm2Element;
+            if ((fm2Element = xElement.Element("FM2")) != null && fm2Element.HasElements)
             {
                 Fm2 = [];
-                foreach (var paymentMethod2 in child2.Elements().Select(element2 => new PaymentMethod(element2)))
+                foreach (var paymentMethod in fm2Element.Elements().Select(element => new PaymentMethod(element)))
                 {
-                    Fm2.Add(paymentMethod2);
+                    Fm2.Add(paymentMethod);
                 }
             }
 
-            XElement child3;
-            if ((child3 = xElement.Element("FM3")) != null && child3.HasElements)
+            XElement fm3Element;
+            if ((fm3Element = xElement.Element("FM3")) != null && fm3Element.HasElements)
             {
                 Fm3 = [];
-                foreach (var paymentMethod3 in child3.Elements().Select(element3 => new PaymentMethod(element3)))
+                foreach (var paymentMethod in fm3Element.Elements().Select(element => new PaymentMethod(element)))
                 {
-                    Fm3.Add(paymentMethod3);
+                    Fm3.Add(paymentMethod);
                 }
             }
         }
@@ -232,35 +232,35 @@ namespace NavXml.Xsd.V5
             Rounding = xElement.GetElementValue("rounding").ToDecimal();
             SumExpense = xElement.GetElementValue("sumExpense").ToDecimal();
             SumIncome = xElement.GetElementValue("sumIncome").ToDecimal();
-            XElement child;
+            XElement cashListElement;
             // Unlike the FM and item lists, these lists are created whenever the element exists,
             // even with no children, so empty and missing can be told apart.
-            if ((child = xElement.Element("cashList")) != null)
+            if ((cashListElement = xElement.Element("cashList")) != null)
             {
                 CashList = [];
-                foreach (var paymentCategoryHuf in child.Elements().Select(element => new PaymentCategoryHuf(element)))
+                foreach (var paymentCategoryHuf in cashListElement.Elements().Select(element => new PaymentCategoryHuf(element)))
                 {
                     CashList.Add(paymentCategoryHuf);
                 }
             }
 
-            XElement child2;
-            if ((child2 = xElement.Element("creditCardList")) != null)
+            XElement creditCardListElement;
+            if ((creditCardListElement = xElement.Element("creditCardList")) != null)
             {
                 CreditCardList = [];
-                foreach (var paymentCategoryHuf2 in child2.Elements().Select(element2 => new PaymentCategoryHuf(element2)))
+                foreach (var paymentCategoryHuf in creditCardListElement.Elements().Select(element => new PaymentCategoryHuf(element)))
                 {
-                    CreditCardList.Add(paymentCategoryHuf2);
+                    CreditCardList.Add(paymentCategoryHuf);
                 }
             }
 
-            XElement child3;
-            if ((child3 = xElement.Element("voucherList")) != null)
+            XElement voucherListElement;
+            if ((voucherListElement = xElement.Element("voucherList")) != null)
             {
                 VoucherList = [];
-                foreach (var paymentCategoryHuf3 in child3.Elements().Select(element3 => new PaymentCategoryHuf(element3)))
+                foreach (var paymentCategoryHuf in voucherListElement.Elements().Select(element => new PaymentCategoryHuf(element)))
                 {
-                    VoucherList.Add(paymentCategoryHuf3);
+                    VoucherList.Add(paymentCategoryHuf);
                 }
             }
         }
@@ -296,23 +296,23 @@ namespace NavXml.Xsd.V5
     {
         public Z10(XElement xElement)
         {
-            XElement child;
-            if ((child = xElement.Element("DTL")) != null && child.HasElements)
+            XElement dtlElement;
+            if ((dtlElement = xElement.Element("DTL")) != null && dtlElement.HasElements)
             {
                 Dtl = [];
-                foreach (var xtlItem in child.Elements().Select(element => new XtlItem(element)))
+                foreach (var xtlItem in dtlElement.Elements().Select(element => new XtlItem(element)))
                 {
                     Dtl.Add(xtlItem);
                 }
             }
 
-            XElement child2;
-            if ((child2 = xElement.Element("ITL")) != null && child2.HasElements)
+            XElement itlElement;
+            if ((itlElement = xElement.Element("ITL")) != null && itlElement.HasElements)
             {
                 Itl = [];
-                foreach (var xtlItem2 in child2.Elements().Select(element2 => new XtlItem(element2)))
+                foreach (var xtlItem in itlElement.Elements().Select(element => new XtlItem(element)))
                 {
-                    Itl.Add(xtlItem2);
+                    Itl.Add(xtlItem);
                 }
             }
 

@@ -50,8 +50,8 @@ namespace NavXml.Xsd.V6
                 var fcNonZero = ForeignCurrencies.Where(f => f.Cam != decimal.Zero || f.Cft != decimal.Zero).ToList();
                 var fcNonZeroOther = other.ForeignCurrencies.Where(f => f.Cam != decimal.Zero || f.Cft != decimal.Zero).ToList();
                 // sum up per currency
-                var sumFc = SumUpForeigCurrency(fcNonZero);
-                var sumFcOther = SumUpForeigCurrency(fcNonZeroOther);
+                var sumFc = SumUpForeignCurrency(fcNonZero);
+                var sumFcOther = SumUpForeignCurrency(fcNonZeroOther);
                 // Exists only checks that each entry here has a match in the other list, so equal
                 // counts are needed to catch extra entries on the other side.
                 if (sumFc.Count != sumFcOther.Count)
@@ -112,7 +112,7 @@ namespace NavXml.Xsd.V6
         /// 15, and Cra comes from the first entry of the group. Null gives null, and fewer than two
         /// entries come back as the same list.
         /// </summary>
-        static List<ForeignCurrency> SumUpForeigCurrency(List<ForeignCurrency> fc)
+        static List<ForeignCurrency> SumUpForeignCurrency(List<ForeignCurrency> fc)
         {
             if (fc == null)
             {
@@ -124,7 +124,7 @@ namespace NavXml.Xsd.V6
                 return fc;
             }
 
-            var s = fc.GroupBy(c => c.Cty)
+            return fc.GroupBy(c => c.Cty)
                         .Select(g => new ForeignCurrency
                         {
                             Cty = g.Key,
@@ -133,7 +133,6 @@ namespace NavXml.Xsd.V6
                             Cam = g.Sum(c => c.Cam)
                         })
                         .ToList();
-            return s;
         }
 
         /// <summary>
@@ -151,10 +150,9 @@ namespace NavXml.Xsd.V6
                 return oc;
             }
 
-            var s = oc.GroupBy(o => o.Fen)
+            return oc.GroupBy(o => o.Fen)
                       .Select(g => new OtherCurrency { Fen = g.Key, Fes = g.Sum(o => o.Fes) })
                       .ToList();
-            return s;
         }
 
         public override bool Equals(object obj)

@@ -19,8 +19,7 @@ namespace NavXml.Xsd.V6
         {
             // The base constructor runs first, so base-level fields are already filled when this
             // parse starts.
-            var pmn = (PMN_tip) row;
-            Parse(pmn);
+            Parse((PMN_tip) row);
         }
 
         /// <summary>

@@ -9,8 +9,7 @@ namespace NavXml.Xsd.V6
         public NavDayCloseV6(object row, ItemsChoiceType7 elementType, NavXmlFile xmlFile) : base(row, elementType, xmlFile)
         {
             // The row must be a P11; the cast throws for any other type.
-            var p11 = (P11)row;
-            Parse(p11);
+            Parse((P11)row);
         }
 
         public int Nns { get; set; }
@@ -74,16 +73,16 @@ namespace NavXml.Xsd.V6
             var dict = new Dictionary<string,decimal>();
             if (gyujtoF.Items != null && gyujtoF.ItemsElementName != null)
             {
-                var array = gyujtoF.Items;
-                var itemsChoiceType3S = gyujtoF.ItemsElementName;
-                if (array.Length == itemsChoiceType3S.Length)
+                var items = gyujtoF.Items;
+                var elementNames = gyujtoF.ItemsElementName;
+                if (items.Length == elementNames.Length)
                 {
                     // Items alternate key and value, e.g. ["A","12.5","B","3"] gives A=12.5 and
                     // B=3; an odd trailing item is skipped, and a repeated key throws
                     // ArgumentException.
-                    for (int i = 0; i < array.Length - 1; i += 2)
+                    for (int i = 0; i < items.Length - 1; i += 2)
                     {
-                        dict.Add(array[i], array[i + 1].ToDecimal());
+                        dict.Add(items[i], items[i + 1].ToDecimal());
                     }
                 }
             }

@@ -1,6 +1,5 @@
 using NavXml.Interface;
 using NavXml.Xsd.Generated.V6;
-using Enum = System.Enum;
 
 namespace NavXml.Xsd.V6
 {

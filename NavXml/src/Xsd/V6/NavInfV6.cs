@@ -1,7 +1,6 @@
 using System.Reflection;
 using NavXml.Interface;
 using NavXml.Xsd.Generated.V6;
-using FieldInfo = System.Reflection.FieldInfo;
 
 namespace NavXml.Xsd.V6
 {
@@ -9,8 +8,7 @@ namespace NavXml.Xsd.V6
     {
         public NavInfV6(object row, ItemsChoiceType7 elementType, NavXmlFile xmlFile) : base(row, elementType, xmlFile)
         {
-            var inf = (INF_tip)row;
-            ParseV6(inf);
+            ParseV6((INF_tip)row);
             // The file-level Dfw is copied after parsing, so other records built later from the
             // same file can see it.
             xmlFile.Dfw = Dfw;
@@ -55,15 +53,15 @@ namespace NavXml.Xsd.V6
             Type = NavXmlRecordType.Inf;
             // Every public string property, including inherited ones, is filled from the row field
             // whose name is the property name in upper case.
-            foreach (var pi in GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            foreach (var property in GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
             {
                 // Non-string properties are left untouched even if a matching field exists.
-                if (pi.PropertyType == typeof(string))
+                if (property.PropertyType == typeof(string))
                 {
-                    var field = inf.GetType().GetProperty(pi.Name.ToUpper());
+                    var rowProperty = inf.GetType().GetProperty(property.Name.ToUpper());
                     // Properties with no matching field keep their current value, usually null.
-                    if (field != null)
-                        pi.SetValue(this, field.GetValue(inf), null);
+                    if (rowProperty != null)
+                        property.SetValue(this, rowProperty.GetValue(inf), null);
                 }
             }
         }

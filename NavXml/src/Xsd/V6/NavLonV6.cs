@@ -18,8 +18,7 @@ namespace NavXml.Xsd.V6
             : base(row, elementType, xmlFile)
         {
             // Throws InvalidCastException if the row is not a LON_tip.
-            var lon = (LON_tip) row;
-            ParseV6(lon);
+            ParseV6((LON_tip) row);
             // The heartbeat record carries the APN for the whole file; later records copy
             // xmlFile.Apn in the base constructor, so this must run before they are built.
             xmlFile.Apn = Apn;

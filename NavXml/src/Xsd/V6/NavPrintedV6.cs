@@ -14,12 +14,9 @@ namespace NavXml.Xsd.V6
             : base(row, elementType, xmlFile)
         {
             // The cast requires a RekFej row even though the other fields are read by reflection.
-            var r = (RekFej) row;
-
-            var tmp = 0;
             // A missing or non-numeric BSR leaves Bsr at 0.
-            if (int.TryParse(r.BSR, out tmp))
-                Bsr = tmp;
+            if (int.TryParse(((RekFej) row).BSR, out var bsr))
+                Bsr = bsr;
 
             // GetProperty returns null when the generated type has no NAV property, and the GetValue
             // call then throws; every row passed here must declare NAV, CPY and CNC.
@@ -27,11 +24,10 @@ namespace NavXml.Xsd.V6
             if (nav != null)
                 NavCrc = nav.ToString();
 
-            var tmp1 = 0;
             // The copy number comes from CPY; Cpy gets it only when it is numeric.
-            var val = row.GetType().GetProperty("CPY").GetValue(row);
-            if ((val != null) && (int.TryParse(val.ToString(), out tmp1)))
-                Cpy = tmp1;
+            var cpy = row.GetType().GetProperty("CPY").GetValue(row);
+            if ((cpy != null) && (int.TryParse(cpy.ToString(), out var copyNumber)))
+                Cpy = copyNumber;
 
             var cnc = row.GetType().GetProperty("CNC").GetValue(row);
             // Any CNC value other than "0" cancels, so this check is broader than the "1" test in
@@ -80,22 +76,22 @@ namespace NavXml.Xsd.V6
             };
         }
 
-        private List<OtherCurrency> ParseOtherCurrencies(egyeb_fizeszk fe3Array)
+        private List<OtherCurrency> ParseOtherCurrencies(egyeb_fizeszk fe3)
         {
             // Unlike the foreign list, a missing block gives null rather than an empty list.
-            if (fe3Array?.Items == null)
+            if (fe3?.Items == null)
                 return null;
-            if (fe3Array.ItemsElementName == null)
+            if (fe3.ItemsElementName == null)
                 return null;
             var lstResult = new List<OtherCurrency>();
             // FEN opens a pair and FES closes it; a pair is added only when FES arrives after a
             // non-empty name, so a trailing FEN with no FES is lost. Any other element name
             // throws.
             var otherCurrency = new OtherCurrency();
-            for (var i = 0; i < fe3Array.ItemsElementName.Length; i++)
+            for (var i = 0; i < fe3.ItemsElementName.Length; i++)
             {
-                var tipus = fe3Array.ItemsElementName[i];
-                var value = fe3Array.Items[i];
+                var tipus = fe3.ItemsElementName[i];
+                var value = fe3.Items[i];
 
                 switch (tipus)
                 {
@@ -120,41 +116,41 @@ namespace NavXml.Xsd.V6
             var lstResult = new List<ForeignCurrency>();
             if (fevArray == null)
                 return lstResult;
-            foreach (var feva in fevArray)
+            foreach (var fev in fevArray)
             {
-                if (feva?.Items == null)
+                if (fev?.Items == null)
                     continue;
-                if (feva.ItemsElementName == null)
+                if (fev.ItemsElementName == null)
                     continue;
-                var civ = new ForeignCurrency();
-                for (var j = 0; j < feva.ItemsElementName.Length; j++)
+                var foreignCurrency = new ForeignCurrency();
+                for (var j = 0; j < fev.ItemsElementName.Length; j++)
                 {
-                    var tipus = feva.ItemsElementName[j];
+                    var tipus = fev.ItemsElementName[j];
                     switch (tipus)
                     {
                         // CAM starts a new currency entry, flushing the previous one if it has a
                         // currency code; entries without CTY are discarded.
                         case ItemsChoiceType.CAM:
-                            if (!string.IsNullOrEmpty(civ.Cty))
-                                lstResult.Add(civ);
-                            civ = new ForeignCurrency {Cam = feva.Items[j].ToDecimal()};
+                            if (!string.IsNullOrEmpty(foreignCurrency.Cty))
+                                lstResult.Add(foreignCurrency);
+                            foreignCurrency = new ForeignCurrency {Cam = fev.Items[j].ToDecimal()};
                             break;
                         case ItemsChoiceType.CFT:
-                            civ.Cft = feva.Items[j].ToDecimal();
+                            foreignCurrency.Cft = fev.Items[j].ToDecimal();
                             break;
                         case ItemsChoiceType.CRA:
-                            civ.Cra = feva.Items[j].ToDecimal();
+                            foreignCurrency.Cra = fev.Items[j].ToDecimal();
                             break;
                         case ItemsChoiceType.CTY:
-                            civ.Cty = feva.Items[j];
+                            foreignCurrency.Cty = fev.Items[j];
                             break;
                         default:
                             throw new ArgumentOutOfRangeException();
                     }
                 }
                 // Flushes the last entry of each FEV block, since no CAM follows it.
-                if (!string.IsNullOrEmpty(civ.Cty))
-                    lstResult.Add(civ);
+                if (!string.IsNullOrEmpty(foreignCurrency.Cty))
+                    lstResult.Add(foreignCurrency);
             }
             return lstResult;
         }
