@@ -119,10 +119,10 @@ namespace Ixledex.ServiceMain.Common
                 var body = subSelector.Body as UnaryExpression;
                 if (body != null)
                 {
-                    var memberExpression1 = body.Operand as MemberExpression;
-                    if (memberExpression1 != null)
+                    var operandExpression = body.Operand as MemberExpression;
+                    if (operandExpression != null)
                     {
-                        OnPropertyChanged(memberExpression1.Member.Name);
+                        OnPropertyChanged(operandExpression.Member.Name);
                     }
                     else
                     {

@@ -392,20 +392,20 @@ namespace Ixledex.ServiceMain.Common.Common
 
             // Columns A to Z, then AA to ZZ, as the spreadsheet names them.
             List<char> allHeaders = new List<char>("ABCDEFGHIJKLMNOPQRSTUVWXYZ".ToArray());
-            List<string> temp = Enumerable.Range(0, properties.Count).Select(i => (i < 26 ? "" : allHeaders[i / 26 - 1].ToString()) + allHeaders[i % 26]).ToList();
+            List<string> columnNames = Enumerable.Range(0, properties.Count).Select(i => (i < 26 ? "" : allHeaders[i / 26 - 1].ToString()) + allHeaders[i % 26]).ToList();
 
             Row header = new Row();
 
             int rowNo = 0, rowIndex = 1;
 
             // Add table header
-            AppendHeaderRowToSheet(header, rowIndex, properties, temp, rowNo,sheetData);
+            AppendHeaderRowToSheet(header, rowIndex, properties, columnNames, rowNo,sheetData);
 
             // Add all data
             rowIndex ++;
             // The cast works for reference-type T through IEnumerable covariance. A value-type T,
             // such as a list of int, throws InvalidCastException here.
-            AppendDataRowsToSheet((IEnumerable<object>)list, rowIndex, properties, temp, sheetData);
+            AppendDataRowsToSheet((IEnumerable<object>)list, rowIndex, properties, columnNames, sheetData);
 
             return sheetData;
         }
@@ -518,18 +518,18 @@ namespace Ixledex.ServiceMain.Common.Common
                 .ToList();
 
             List<char> allHeaders = new List<char>("ABCDEFGHIJKLMNOPQRSTUVWXYZ".ToArray());
-            List<string> temp = Enumerable.Range(0, properties.Count).Select(i => (i < 26 ? "" : allHeaders[i / 26 - 1].ToString()) + allHeaders[i % 26]).ToList();
+            List<string> columnNames = Enumerable.Range(0, properties.Count).Select(i => (i < 26 ? "" : allHeaders[i / 26 - 1].ToString()) + allHeaders[i % 26]).ToList();
 
             Row header = new Row();
 
             int rowNo = 0, rowIndex = 1;
 
             // Add table header
-            AppendHeaderRowToSheet(header, rowIndex, properties, temp, rowNo, sheetData);
+            AppendHeaderRowToSheet(header, rowIndex, properties, columnNames, rowNo, sheetData);
 
             // Add all data
             rowIndex++;
-            AppendDataRowsToSheet(list, rowIndex, properties, temp, sheetData);
+            AppendDataRowsToSheet(list, rowIndex, properties, columnNames, sheetData);
 
             return sheetData;
         }
@@ -542,7 +542,7 @@ namespace Ixledex.ServiceMain.Common.Common
             {
                 // The header text is the DisplayName, which by default equals the property name.
                 // This is what lets the reader match by either.
-                TextCell cell = new TextCell(headers[col++].ToString(), prop.DisplayName, row);
+                TextCell cell = new TextCell(headers[col++], prop.DisplayName, row);
                 headerRow.Append(cell);
             }
 
@@ -756,11 +756,11 @@ namespace Ixledex.ServiceMain.Common.Common
                     {
                         // Convert.ToDecimal throws OverflowException for doubles beyond the
                         // decimal range, or for NaN and infinity.
-                        cell = new DecimalCell(headers[col++].ToString(), Convert.ToDecimal(val), row);
+                        cell = new DecimalCell(headers[col++], Convert.ToDecimal(val), row);
                     }
                     else
                     {
-                        cell = new TextCell(headers[col++].ToString(), strVal, row);
+                        cell = new TextCell(headers[col++], strVal, row);
                     }
 
                     dataRow.AppendChild(cell);

@@ -78,10 +78,10 @@ namespace Ixledex.ServiceMain.Common.ViewModels
                 var body = subSelector.Body as UnaryExpression;
                 if (body != null)
                 {
-                    var memberExpression1 = body.Operand as MemberExpression;
-                    if (memberExpression1 != null)
+                    var operandExpression = body.Operand as MemberExpression;
+                    if (operandExpression != null)
                     {
-                        OnPropertyChanged(memberExpression1.Member.Name);
+                        OnPropertyChanged(operandExpression.Member.Name);
                     }
                     else
                     {
@@ -186,9 +186,9 @@ namespace Ixledex.ServiceMain.Common.ViewModels
         /// </summary>
         public void SetSettingItem()
         {
-            var tmp = new T();
-            tmp.Changed = false;
-            SettingItem = tmp;
+            var settingItem = new T();
+            settingItem.Changed = false;
+            SettingItem = settingItem;
         }
 
         /// <summary>

@@ -77,13 +77,13 @@ namespace Ixledex.ServiceMain.Common.ViewModels
                         xmlDocument.Save(fileName);
                     }
 
-                    using (var stream = new XmlTextReader(fileName))
+                    using (var reader = new XmlTextReader(fileName))
                     {
                         // No resolver, so external DTDs and entities in the file are never
                         // fetched.
-                        stream.XmlResolver = null;
+                        reader.XmlResolver = null;
                         xmlDocument = new XmlDocument();
-                        xmlDocument.Load(stream);
+                        xmlDocument.Load(reader);
                     }
                 }
             }

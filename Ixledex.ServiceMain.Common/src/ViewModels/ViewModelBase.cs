@@ -25,7 +25,7 @@ namespace Ixledex.ServiceMain.Common.ViewModels
         }
 
 
-        private string dispalyText;
+        private string displayText;
 
         private IView view;
 
@@ -94,10 +94,10 @@ namespace Ixledex.ServiceMain.Common.ViewModels
 
         public string DisplayText
         {
-            get { return dispalyText; }
+            get { return displayText; }
             set
             {
-                dispalyText = value;
+                displayText = value;
                 OnPropertyChanged(() => DisplayText);
             }
         }
