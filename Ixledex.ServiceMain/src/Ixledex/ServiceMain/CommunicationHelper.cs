@@ -32,11 +32,11 @@ namespace Ixledex.ServiceMain
         private CommunicationHelper()
         {
             _usbListener = new UsbListener();
-            _usbListener.OnConnectionChanged += usbListener_OnConnected;
+            _usbListener.OnConnectionChanged += usbListener_OnConnectionChanged;
             _connectedCashRegisters = _usbListener.ConnectedCashRegisters;
         }
 
-        private void usbListener_OnConnected(object sender, ConnectionEventArgs e)
+        private void usbListener_OnConnectionChanged(object sender, ConnectionEventArgs e)
         {
             _connectedCashRegisters = _usbListener.ConnectedCashRegisters;
         }
@@ -152,7 +152,7 @@ namespace Ixledex.ServiceMain
 
                 this.StopCommunication();
             }
-            catch (System.InvalidOperationException ex)
+            catch (System.InvalidOperationException)
             {
                 Common.Common.DI.GetInstance<IMainViewModel>().RemoveBusy();
 

@@ -10,7 +10,7 @@ namespace Ixledex.ServiceMain
         public static void Main(string[] args)
         {
             // Catches exceptions on any thread and only shows their message.
-            AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(UnhandledExceptionHandler);
+            AppDomain.CurrentDomain.UnhandledException += UnhandledExceptionHandler;
 
             // The App constructor runs the bootstrapper, so the main window exists before the next
             // lines use it.

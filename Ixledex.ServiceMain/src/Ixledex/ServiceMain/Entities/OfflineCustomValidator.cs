@@ -44,11 +44,11 @@ namespace Ixledex.ServiceMain.Entities {
                 Common.Common.DI.GetInstance<IMainViewModel>().PluViewModel.Collectors.ToDictionary(c => c.Code);
             Dictionary<string, CashRegister.Messages.Vat> vats =
                 Common.Common.DI.GetInstance<IMainViewModel>().PluViewModel.Vats.ToDictionary(v => v.Code);
-            bool exists1 = !plu.CollectorCode.HasValue || collectors.ContainsKey(plu.CollectorCode.Value);
-            bool exists2 = String.IsNullOrEmpty(plu.VatCode) || vats.ContainsKey(plu.VatCode);
+            bool collectorExists = !plu.CollectorCode.HasValue || collectors.ContainsKey(plu.CollectorCode.Value);
+            bool vatExists = String.IsNullOrEmpty(plu.VatCode) || vats.ContainsKey(plu.VatCode);
             // When both are missing, only the collector error is reported.
-            if (!exists1 || !exists2) {
-                if (exists1) {
+            if (!collectorExists || !vatExists) {
+                if (collectorExists) {
                     return new ValidationResult("A pénztárgépen nincs ilyen áfa kategória programozva!", new[] {"VatCode"});
                 }
                 return new ValidationResult("A pénztárgépen nincs ilyen gyűjtő programozva!", new[] { "CollectorCode" });

@@ -30,10 +30,10 @@ namespace Ixledex.ServiceMain.ViewModels
         public static TViewModel CreateViewModel<TView, TViewModel>() where TView : IView
                                                     where TViewModel : IViewModel
         {
-            TView viewModel = Common.DI.GetInstance<TView>();
-            TViewModel returnViewModel = Common.DI.GetInstance<TViewModel>();
-            viewModel.SetViewModel(returnViewModel);
-            return returnViewModel;
+            TView view = Common.DI.GetInstance<TView>();
+            TViewModel viewModel = Common.DI.GetInstance<TViewModel>();
+            view.SetViewModel(viewModel);
+            return viewModel;
         }
 
         public void AddBusy(string content)

@@ -126,8 +126,7 @@ namespace Ixledex.ServiceMain.ViewModels
                 for (DateTime date = start; date <= end; date = date.AddDays(1))
                 {
                     DI.GetInstance<IMainViewModel>().AddBusy(String.Format("Bizonylatok letöltése ({0})", date.ToString("yyyy-MM-dd")));
-                    IList<Receipt> c = CommunicationHelper.Instance.OfflineProxy.GetReceipts(date);
-                    receipts.AddRange(c);
+                    receipts.AddRange(CommunicationHelper.Instance.OfflineProxy.GetReceipts(date));
                 }
 
                 DI.GetInstance<IMainViewModel>().RemoveBusy();

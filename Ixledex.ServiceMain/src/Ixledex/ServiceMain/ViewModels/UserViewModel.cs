@@ -165,8 +165,7 @@ namespace Ixledex.ServiceMain.ViewModels {
             try {
                 // If communication fails to start, the method returns before any call to the
                 // proxy, and the current items stay unchanged.
-                bool start = CommunicationHelper.Instance.StartCommunication();
-                if (!start) {
+                if (!CommunicationHelper.Instance.StartCommunication()) {
                     return;
                 }
                 // Each register record is wrapped in the editable User entity so that grid
@@ -197,8 +196,7 @@ namespace Ixledex.ServiceMain.ViewModels {
                 if (!IsValid) {
                     return;
                 }
-                bool start = CommunicationHelper.Instance.StartCommunication();
-                if (!start) {
+                if (!CommunicationHelper.Instance.StartCommunication()) {
                     return;
                 }
                 // The list is converted back to plain message objects before sending.

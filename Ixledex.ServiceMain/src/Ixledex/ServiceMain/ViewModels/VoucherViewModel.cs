@@ -219,7 +219,7 @@ namespace Ixledex.ServiceMain.ViewModels
 
                 // The whole list is sent at once as register vouchers, replacing what the register
                 // holds rather than sending changes.
-                CommunicationHelper.Instance.OfflineProxy.SetVouchers(Items.Select(vg => vg.ToVoucher()).ToList());
+                CommunicationHelper.Instance.OfflineProxy.SetVouchers(Items.Select(v => v.ToVoucher()).ToList());
                 
                 // The busy indicator is removed before the success box is shown, so the box is not
                 // covered by it; finally removes it again.
